@@ -35,6 +35,16 @@ public sealed partial class AboutForm : Form
 		base.Icon = Resources2.GetAppIcon();
 	}
 
+	private void SetUpDynamicForm()
+	{
+		Text = Resources3.LocalizedText008();
+		pbBackground.Image = Resources2.GetBackgroundBitmap();
+		label1.Text = Resources3.LocalizedText001();
+		label5.Text = Resources3.LocalizedText027();
+		label6.Text = string.Format(Resources3.LocalizedText028(), VersionNumber.GetCurrentVersion());
+		btnOK.Text = Resources3.LocalizedText022();
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing && components != null)

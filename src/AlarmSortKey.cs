@@ -12,6 +12,11 @@ public sealed partial class AlarmSortKey : IComparable<AlarmSortKey>
 		alarmTime = time;
 	}
 
+	public DateTime GetAlarmTime()
+	{
+		return alarmTime;
+	}
+
 	public int CompareTo(AlarmSortKey other)
 	{
 		// Compares other against this, so the order is descending and later alarm times sort

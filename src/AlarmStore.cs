@@ -52,6 +52,7 @@ public sealed partial class AlarmStore : IXmlSerializable
 		updateTimer = new Timer();
 		// 1000 ms, so the timer ticks once a second.
 		updateTimer.Interval = 1000;
+		updateTimer.Start();
 		paused = false;
 		player = new MediaPlayerController();
 		player.AddErrorListener(Player_Error);
@@ -73,7 +74,7 @@ public sealed partial class AlarmStore : IXmlSerializable
 		// Existing alarms are cleared before parsing, so an exception partway through leaves only
 		// the alarms read so far.
 		ClearAlarms();
-		// Alarm elements that come before any section header are treated as contexts.
+		// WeeklySchedule elements that come before any section header are treated as contexts.
 		bool flag = true;
 		while (reader.Read())
 		{
@@ -93,7 +94,7 @@ public sealed partial class AlarmStore : IXmlSerializable
 			case "occurrences":
 				flag = false;
 				break;
-			case "alarm":
+			case "WeeklySchedule":
 			{
 				WeeklySchedule schedule = new WeeklySchedule();
 				schedule.ReadXml(reader);

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -100,6 +101,7 @@ public sealed partial class MainForm : Form
 
 	public MainForm(AlarmStore alarms, NotifyIcon notifyIcon)
 	{
+		InitializeComponent();
 		this.alarms = alarms;
 		this.notifyIcon = notifyIcon;
 		// Subscribing first and then calling the handler once fills the alarm list right away.
@@ -108,6 +110,156 @@ public sealed partial class MainForm : Form
 		Alarms_Changed();
 		base.Icon = Resources2.GetAppIcon();
 		SetUpDynamicForm();
+	}
+
+	/// <summary>
+	/// Sets what is known only at run time: the texts, the version, the tray icon's menu and the
+	/// clock, which a timer keeps current.
+	/// </summary>
+	private void SetUpDynamicForm()
+	{
+		Text = Resources3.LocalizedText001();
+		labelGreeting.Text = Resources3.LocalizedText010();
+		tsmiAdd.Text = linkLabelAdd.Text = Resources3.LocalizedText002();
+		tsmiEdit.Text = linkLabelEdit.Text = Resources3.LocalizedText003();
+		tsmiDelete.Text = linkLabelDelete.Text = Resources3.LocalizedText004();
+		tsmiEnabled.Text = linkLabelEnabled.Text = Resources3.LocalizedText005();
+		tsmiPreview.Text = linkLabelPreview.Text = Resources3.LocalizedText006();
+		tsmiMore.Text = linkLabelMore.Text = Resources3.LocalizedText007();
+		tsmiAbout.Text = linkLabelAbout.Text = Resources3.LocalizedText008();
+		tsmiQuit.Text = linkLabelQuit.Text = Resources3.LocalizedText009();
+		labelVersion.Text = string.Format(Resources3.LocalizedText028(), VersionNumber.GetCurrentVersion());
+		notifyIcon.ContextMenuStrip = cmsAlarms;
+		notifyIcon.DoubleClick += NotifyIcon_DoubleClick;
+		Timer clock = new Timer(components);
+		clock.Interval = 1000;
+		clock.Tick += delegate { labelTime.Text = DateTime.Now.ToLongTimeString(); };
+		clock.Start();
+		labelTime.Text = DateTime.Now.ToLongTimeString();
+	}
+
+	/// <summary>
+	/// Fills the list with the store's sorted alarms, keeping the selected schedule selected.
+	/// </summary>
+	private void Alarms_Changed()
+	{
+		Alarm selected = lbAlarms.SelectedItem as Alarm;
+		lbAlarms.BeginUpdate();
+		lbAlarms.Items.Clear();
+		foreach (Alarm alarm in alarms.GetSortedAlarms())
+		{
+			lbAlarms.Items.Add(alarm);
+			if (selected != null && alarm.GetSchedule() == selected.GetSchedule())
+			{
+				lbAlarms.SelectedItem = alarm;
+			}
+		}
+		lbAlarms.EndUpdate();
+	}
+
+	private void Alarms_Opening(object sender, CancelEventArgs e)
+	{
+		Alarm alarm = lbAlarms.SelectedItem as Alarm;
+		tsmiEnabled.Checked = alarm != null && alarm.GetEnabled();
+	}
+
+	private void Add_Click(object sender, EventArgs e)
+	{
+		WeeklySchedule schedule = new WeeklySchedule();
+		using (AlarmEditorForm editor = new AlarmEditorForm(schedule))
+		{
+			if (editor.ShowDialog(this) == DialogResult.OK)
+			{
+				alarms.AddAlarm(schedule);
+			}
+		}
+	}
+
+	private void Edit_Click(object sender, EventArgs e)
+	{
+		Alarm alarm = lbAlarms.SelectedItem as Alarm;
+		if (alarm == null)
+		{
+			return;
+		}
+		using (AlarmEditorForm editor = new AlarmEditorForm(alarm.GetSchedule()))
+		{
+			if (editor.ShowDialog(this) == DialogResult.OK)
+			{
+				alarms.UpdateAlarm(alarm);
+			}
+		}
+	}
+
+	private void Delete_Click(object sender, EventArgs e)
+	{
+		Alarm alarm = lbAlarms.SelectedItem as Alarm;
+		if (alarm != null)
+		{
+			alarms.RemoveAlarm(alarm);
+		}
+	}
+
+	private void Enabled_Click(object sender, EventArgs e)
+	{
+		Alarm alarm = lbAlarms.SelectedItem as Alarm;
+		if (alarm != null)
+		{
+			alarms.ToggleEnabled(alarm);
+		}
+	}
+
+	/// <summary>
+	/// Shows the selected alarm's popup as a preview, which leaves the alarm as it is.
+	/// </summary>
+	private void Preview_Click(object sender, EventArgs e)
+	{
+		Alarm alarm = lbAlarms.SelectedItem as Alarm;
+		if (alarm != null)
+		{
+			new AlarmPopupForm(alarm).Show();
+		}
+	}
+
+	private void More_Click(object sender, EventArgs e)
+	{
+		using (AlarmSettingsForm settings = new AlarmSettingsForm())
+		{
+			settings.ShowDialog(this);
+		}
+	}
+
+	private void About_Click(object sender, EventArgs e)
+	{
+		using (AboutForm about = new AboutForm())
+		{
+			about.ShowDialog(this);
+		}
+	}
+
+	private void Quit_Click(object sender, EventArgs e)
+	{
+		alarms.Save();
+		notifyIcon.Visible = false;
+		Application.Exit();
+	}
+
+	/// <summary>
+	/// Closing the window only hides it; the program goes on in the tray until Quit.
+	/// </summary>
+	private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+	{
+		if (e.CloseReason == CloseReason.UserClosing)
+		{
+			e.Cancel = true;
+			Hide();
+		}
+	}
+
+	private void NotifyIcon_DoubleClick(object sender, EventArgs e)
+	{
+		Show();
+		Activate();
 	}
 
 	protected override void Dispose(bool disposing)

@@ -74,12 +74,12 @@ internal sealed partial class MediaPlayerController
 
 	public void Attach(Alarm alarm)
 	{
-		alarm.AddStateChangedHandler(stateChangedHandler);
+		alarm.subAlarmFiredHandler(stateChangedHandler);
 	}
 
 	public void Detach(Alarm alarm)
 	{
-		alarm.RemoveStateChangedHandler(stateChangedHandler);
+		alarm.unsubAlarmFiredHandler(stateChangedHandler);
 	}
 
 	/// <summary>
@@ -92,7 +92,7 @@ internal sealed partial class MediaPlayerController
 		{
 			switch (sender.GetState())
 			{
-			case AlarmState.Dismissed:
+			case AlarmState.Inactive:
 				if (sender.GetActionType() == AlarmActionType.Internal)
 				{
 					Stop(sender);
@@ -102,7 +102,7 @@ internal sealed partial class MediaPlayerController
 					StopAlarmAction(sender);
 				}
 				break;
-			case AlarmState.Snoozed:
+			case AlarmState.Deferral:
 				if (sender.GetActionType() == AlarmActionType.Internal)
 				{
 					Pause(sender);
@@ -112,7 +112,7 @@ internal sealed partial class MediaPlayerController
 					StopAlarmAction(sender);
 				}
 				break;
-			case AlarmState.Ringing:
+			case AlarmState.Stopped:
 				if (sender.GetActionType() == AlarmActionType.Internal)
 				{
 					Play(sender);
@@ -276,7 +276,7 @@ internal sealed partial class MediaPlayerController
 		int maxVolume = Math.Max(20, Settings.Default.MaximumVolume);
 		if (faded)
 		{
-			if (alarm.GetState() == AlarmState.Ringing)
+			if (alarm.GetState() == AlarmState.Stopped)
 			{
 				SystemSounds.Exclamation.Play();
 			}
@@ -325,6 +325,16 @@ internal sealed partial class MediaPlayerController
 			}
 		}
 		fadeTimer.Enabled = true;
+	}
+
+	private void InitializePlayer(int volume, string path)
+	{
+		mediaPlayer = new WindowsMediaPlayer();
+		mediaPlayer.PlayStateChange += MediaPlayer_PlayStateChange;
+		mediaPlayer.MediaError += MediaPlayer_MediaError;
+		((IWMPPlayer4)mediaPlayer).settings.volume = volume;
+		((IWMPPlayer4)mediaPlayer).settings.setMode("loop", true);
+		((IWMPPlayer4)mediaPlayer).URL = path;
 	}
 
 	private void Stop()

@@ -1,0 +1,222 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+
+public sealed partial class AlarmStore
+{
+	private Action changed;
+
+	private Alarm[] sortedAlarms = new Alarm[0];
+
+	// Created on the thread that creates the store, the UI thread, so that player errors raised on
+	// the fade timer's thread reach the tray icon there.
+	private SynchronizationContext uiContext = new WindowsFormsSynchronizationContext();
+
+	/// <summary>
+	/// The alarms file, in a folder of its own under the user's application data.
+	/// </summary>
+	public static string GetAlarmsFile()
+	{
+		return Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Alarms"), "alarms.xml");
+	}
+
+	public void AddChangedEvent(Action handler)
+	{
+		changed += handler;
+	}
+
+	public Alarm[] GetSortedAlarms()
+	{
+		return sortedAlarms;
+	}
+
+	public void AddAlarm(WeeklySchedule schedule)
+	{
+		Track(schedule, true);
+		changedInternal(lcAlarms[schedule], EventArgs.Empty);
+	}
+
+	public void RemoveAlarm(Alarm alarm)
+	{
+		Untrack(alarm.GetSchedule());
+		changedInternal(alarm, EventArgs.Empty);
+	}
+
+	/// <summary>
+	/// Computes the next alarm again after its schedule was edited.
+	/// </summary>
+	public void UpdateAlarm(Alarm alarm)
+	{
+		Renew(alarm);
+		changedInternal(alarm, EventArgs.Empty);
+	}
+
+	/// <summary>
+	/// An alarm that is off stays listed but is taken off the update timer, so it never rings.
+	/// </summary>
+	public void ToggleEnabled(Alarm alarm)
+	{
+		alarm.SetEnabled(!alarm.GetEnabled());
+		if (alarm.GetEnabled())
+		{
+			alarm.AttachTimer(updateTimer);
+		}
+		else
+		{
+			alarm.DetachTimer(updateTimer);
+		}
+		changedInternal(alarm, EventArgs.Empty);
+	}
+
+	/// <summary>
+	/// Loads the alarms file if there is one. A file that ReadXml refuses is reported once and left
+	/// as it is on disk.
+	/// </summary>
+	public void Load()
+	{
+		if (!File.Exists(GetAlarmsFile()))
+		{
+			return;
+		}
+		paused = true;
+		try
+		{
+			using (XmlReader reader = XmlReader.Create(GetAlarmsFile()))
+			{
+				reader.MoveToContent();
+				ReadXml(reader);
+			}
+			paused = false;
+			changedInternal(null, EventArgs.Empty);
+		}
+		catch (XmlException ex)
+		{
+			MessageBox.Show(ex.Message, Resources3.LocalizedText001(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+		}
+		finally
+		{
+			paused = false;
+		}
+	}
+
+	public void Save()
+	{
+		Directory.CreateDirectory(Path.GetDirectoryName(GetAlarmsFile()));
+		XmlWriterSettings settings = new XmlWriterSettings();
+		settings.Indent = true;
+		using (XmlWriter writer = XmlWriter.Create(GetAlarmsFile(), settings))
+		{
+			WriteXml(writer);
+		}
+	}
+
+	private void ClearAlarms()
+	{
+		foreach (WeeklySchedule schedule in new List<WeeklySchedule>(lcAlarms.Keys))
+		{
+			Untrack(schedule);
+		}
+		tcAlarms.Clear();
+	}
+
+	private void Track(WeeklySchedule schedule, bool enabled)
+	{
+		Alarm alarm = schedule.GetNextAlarm();
+		lcAlarms[schedule] = alarm;
+		alarm.subAlarmFiredHandler(stateChangedHandler);
+		player.Attach(alarm);
+		alarmMonitor.Attach(alarm);
+		alarm.SetEnabled(enabled);
+		if (enabled)
+		{
+			alarm.AttachTimer(updateTimer);
+		}
+	}
+
+	private void Untrack(WeeklySchedule schedule)
+	{
+		Alarm alarm = lcAlarms[schedule];
+		alarm.DetachTimer(updateTimer);
+		alarm.unsubAlarmFiredHandler(stateChangedHandler);
+		player.Detach(alarm);
+		alarmMonitor.Detach(alarm);
+		lcAlarms.Remove(schedule);
+	}
+
+	private void Renew(Alarm alarm)
+	{
+		bool enabled = lcAlarms[alarm.GetSchedule()].GetEnabled();
+		Untrack(alarm.GetSchedule());
+		Track(alarm.GetSchedule(), enabled);
+	}
+
+	private void SortAlarms(IComparer<AlarmSortKey> comparer)
+	{
+		Alarm[] alarms = new Alarm[lcAlarms.Count];
+		lcAlarms.Values.CopyTo(alarms, 0);
+		AlarmSortKey[] keys = Array.ConvertAll(alarms, alarm => new AlarmSortKey(alarm.GetTitle(), alarm.GetNextTrigger()));
+		Array.Sort(keys, alarms, comparer);
+		sortedAlarms = alarms;
+	}
+
+	private bool IsCompatibleVersion(string version)
+	{
+		return version != null && Array.IndexOf(ValidVersions, version) >= 0;
+	}
+
+	/// <summary>
+	/// A dismissed, timed-out or fired external alarm makes way for its schedule's next occurrence.
+	/// </summary>
+	private void Alarm_StateChanged(Alarm alarm, EventArgs e)
+	{
+		if (alarm.GetState() == AlarmState.Inactive)
+		{
+			Renew(alarm);
+		}
+		changedInternal(alarm, e);
+	}
+
+	private void Player_Error(object sender, PlayerErrorEventArgs e)
+	{
+		uiContext.Post(delegate
+		{
+			aboutNotificationIcon.BalloonTipTitle = Resources3.LocalizedText001();
+			aboutNotificationIcon.BalloonTipText = e.GetMessage();
+			aboutNotificationIcon.BalloonTipIcon = ToolTipIcon.Error;
+			aboutNotificationIcon.ShowBalloonTip(10000);
+		}, null);
+	}
+
+	/// <summary>
+	/// Tells the listeners, saves the file, and points the tray text and the wake-up timer at the
+	/// next alarm that will ring. Does nothing while the file is being loaded.
+	/// </summary>
+	private void OnAlarmChanged(Alarm sender, EventArgs e)
+	{
+		if (paused)
+		{
+			return;
+		}
+		SortAlarms(null);
+		Alarm next = null;
+		foreach (Alarm alarm in lcAlarms.Values)
+		{
+			if (alarm.GetEnabled() && alarm.GetNextTrigger() < (next == null ? DateTime.MaxValue : next.GetNextTrigger()))
+			{
+				next = alarm;
+			}
+		}
+		alarmPreview = next == null ? Resources3.LocalizedText001() : next.ToString();
+		// A NotifyIcon's text takes at most 63 characters.
+		aboutNotificationIcon.Text = alarmPreview.Length > 63 ? alarmPreview.Substring(0, 63) : alarmPreview;
+		waitableTimer.SetDueTime(next == null ? DateTime.MaxValue : next.GetNextTrigger());
+		Save();
+		if (changed != null)
+		{
+			changed();
+		}
+	}
+}
