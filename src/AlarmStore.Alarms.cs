@@ -164,7 +164,7 @@ public sealed partial class AlarmStore
 
 	private bool IsCompatibleVersion(string version)
 	{
-		return version != null && Array.IndexOf(ValidVersions, version) >= 0;
+		return Array.IndexOf(ValidVersions, version) >= 0;
 	}
 
 	/// <summary>

@@ -48,7 +48,6 @@ public sealed partial class MainForm
 		this.lbAlarms.IntegralHeight = false;
 		this.lbAlarms.Name = "lbAlarms";
 		this.lbAlarms.TabIndex = 1;
-		this.lbAlarms.DoubleClick += new System.EventHandler(this.Edit_Click);
 		this.cmsAlarms.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.tsmiAdd,
 			this.tsmiEdit,

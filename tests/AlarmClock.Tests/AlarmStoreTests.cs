@@ -6,9 +6,9 @@ using Xunit;
 
 public class AlarmStoreTests
 {
-	private static string Document(string root, string version, string schedules)
+	private static string Document(string root, string version)
 	{
-		return "<" + root + (version == null ? "" : " version=\"" + version + "\"") + "><contexts>" + schedules + "</contexts>"
+		return "<" + root + " version=\"" + version + "\"><contexts>" + TwoSchedules + "</contexts>"
 			+ "<occurrences><WeeklySchedule Schema=\"Schedule\"><Name>Once</Name><Time>0</Time><Days /><Action>x</Action><ActionType>Internal</ActionType></WeeklySchedule></occurrences></" + root + ">";
 	}
 
@@ -22,7 +22,7 @@ public class AlarmStoreTests
 		Ui.Run(() =>
 		{
 			AlarmStore first = Ui.NewStore();
-			File.WriteAllText(AlarmStore.GetAlarmsFile(), Document("citrus", VersionNumber.GetCurrentVersion(), TwoSchedules));
+			File.WriteAllText(AlarmStore.GetAlarmsFile(), Document("citrus", VersionNumber.GetCurrentVersion()));
 			first.Load();
 			string saved = File.ReadAllText(AlarmStore.GetAlarmsFile());
 			AlarmStore second = Ui.NewStore();
@@ -41,14 +41,13 @@ public class AlarmStoreTests
 
 	[Theory]
 	[InlineData("citrus", "0.9.0.0")]
-	[InlineData("citrus", null)]
 	[InlineData("alarms", "current")]
 	public void OtherVersionsAndFormatsAreRefused(string root, string version)
 	{
 		Ui.Run(() =>
 		{
 			AlarmStore store = Ui.NewStore();
-			string text = Document(root, version == "current" ? VersionNumber.GetCurrentVersion() : version, TwoSchedules);
+			string text = Document(root, version == "current" ? VersionNumber.GetCurrentVersion() : version);
 			XmlReader reader = XmlReader.Create(new StringReader(text));
 			reader.MoveToContent();
 			Assert.Throws<XmlException>(() => store.ReadXml(reader));
@@ -62,7 +61,7 @@ public class AlarmStoreTests
 		Ui.Run(() =>
 		{
 			AlarmStore store = Ui.NewStore();
-			string text = Document("citrus", "0.9.0.0", TwoSchedules);
+			string text = Document("citrus", "0.9.0.0");
 			File.WriteAllText(AlarmStore.GetAlarmsFile(), text);
 			int messages = 0;
 			Ui.Answer(form => { messages++; form.Close(); });

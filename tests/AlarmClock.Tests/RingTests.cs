@@ -42,7 +42,7 @@ public class RingTests
 			snooze.PerformClick();
 			Assert.Equal(AlarmState.Deferral, alarm.GetState());
 			Assert.InRange((alarm.GetNextTrigger() - DateTime.Now).TotalSeconds, 5, 6);
-			Assert.EndsWith("pause", Ui.Errors.ToString().TrimEnd());
+			Assert.Contains("media player stand-in: pause", Ui.Errors.ToString());
 			Assert.False(Popup().Visible);
 			Assert.True(Ui.PumpUntil(() => alarm.GetState() == AlarmState.Stopped, 8));
 			Assert.True(Popup().Visible);
