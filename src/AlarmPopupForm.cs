@@ -185,11 +185,10 @@ public sealed partial class AlarmPopupForm : Form
 		graphics.DrawString(DateTime.Now.ToLongDateString(), headerDateFont, alarmFgBrush, new Rectangle(0, top + lastTimeHeight, width, headerDateFont.Height), stringFormatCenter);
 		Rectangle titleRect = new Rectangle(0, headerHeight + 8, width, headerDateFont.Height * 2);
 		graphics.DrawString(alarm.GetTitle(), headerDateFont, alarmFgBrush, titleRect, stringFormatCenter);
-		// Animation style 1 blinks the dot before the title, once a second, while the alarm rings.
+		// Animation style 1 blinks the dot after the time, once a second, while the alarm rings.
 		if (animationStyle == 1 && !preview && alarmState == AlarmState.Stopped && DateTime.Now.Second % 2 == 0)
 		{
-			int titleWidth = (int)graphics.MeasureString(alarm.GetTitle(), headerDateFont).Width;
-			graphics.DrawImage(dot, (width - titleWidth) / 2 - dot.Width - 8, titleRect.Top + (titleRect.Height - dot.Height) / 2);
+			graphics.DrawImage(dot, (width + lastTimeWidth) / 2, top + (lastTimeHeight - dot.Height) / 2);
 		}
 		string help = preview ? Resources3.LocalizedText014() : alarmState == AlarmState.Inactive ? Resources3.LocalizedText013() : Resources3.LocalizedText012();
 		graphics.DrawString(help, footerMessageFont, alarmFgBrush, helpRect, stringFormatCenter);

@@ -20,7 +20,7 @@ public sealed partial class AlarmStore
 	/// </summary>
 	public static string GetAlarmsFile()
 	{
-		return Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Alarms"), "alarms.xml");
+		return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Alarms", "alarms.xml");
 	}
 
 	public void AddChangedEvent(Action handler)
