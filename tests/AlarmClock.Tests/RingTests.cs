@@ -90,7 +90,7 @@ public class RingTests
 			AlarmStore store = Ui.NewStore();
 			string output = Path.GetTempFileName();
 			string script = Ui.TempFile("#!/bin/sh\necho ran >> " + output + "\n");
-			File.SetAttributes(script, (FileAttributes)((int)File.GetAttributes(script) | 0x80000000 | (0x1ED << 16)));
+			System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
 			WeeklySchedule schedule = Ui.Schedule("Run", DateTime.Now, script);
 			schedule.SetActionType(AlarmActionType.External);
 			Alarm alarm = Ui.Ring(store, schedule);
