@@ -89,17 +89,17 @@ public sealed partial class AlarmStore
 				reader.MoveToContent();
 				ReadXml(reader);
 			}
-			paused = false;
-			changedInternal(null, EventArgs.Empty);
 		}
 		catch (XmlException ex)
 		{
 			MessageBox.Show(ex.Message, Resources3.LocalizedText001(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+			return;
 		}
 		finally
 		{
 			paused = false;
 		}
+		changedInternal(null, EventArgs.Empty);
 	}
 
 	public void Save()
