@@ -199,9 +199,15 @@ public sealed partial class AlarmPopupForm : Form
 		alarm.Snooze();
 	}
 
+	/// <summary>
+	/// The middle button belongs to snoozing (Alarm.OnTimerTick), so its click leaves the popup open.
+	/// </summary>
 	private void AlarmPopupForm_MouseClick(object sender, MouseEventArgs e)
 	{
-		Close();
+		if (e.Button != MouseButtons.Middle)
+		{
+			Close();
+		}
 	}
 
 	/// <summary>

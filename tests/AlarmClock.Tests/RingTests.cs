@@ -51,6 +51,22 @@ public class RingTests
 	}
 
 	[Fact]
+	public void MiddleClickOnThePopupLeavesTheAlarmRingingAndOtherClicksTurnItOff()
+	{
+		Ui.Run(() =>
+		{
+			AlarmStore store = Ui.NewStore();
+			Alarm alarm = Ui.Ring(store, Ui.Schedule("Wake", DateTime.Now, Ui.TempFile("media")));
+			System.Reflection.MethodInfo click = typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			click.Invoke(Popup(), new object[] { new MouseEventArgs(MouseButtons.Middle, 1, 10, 10, 0) });
+			Ui.PumpUntil(() => false, 0.5);
+			Assert.Equal(AlarmState.Stopped, alarm.GetState());
+			click.Invoke(Popup(), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0) });
+			Assert.True(Ui.PumpUntil(() => alarm.GetState() == AlarmState.Inactive, 2));
+		});
+	}
+
+	[Fact]
 	public void DismissStopsTheMediaClosesThePopupAndSchedulesTheNextOccurrence()
 	{
 		Ui.Run(() =>
