@@ -239,7 +239,6 @@ public sealed partial class MainForm : Form
 
 	private void Quit_Click(object sender, EventArgs e)
 	{
-		alarms.Save();
 		notifyIcon.Visible = false;
 		Application.Exit();
 	}

@@ -163,16 +163,19 @@ public class MainFormTests
 	}
 
 	[Fact]
-	public void QuitSavesTheAlarms()
+	public void QuitLeavesARefusedFileAsItWasAndHidesTheIcon()
 	{
 		Ui.Run(() =>
 		{
 			NotifyIcon icon = new NotifyIcon();
 			AlarmStore store = Ui.NewStore(icon);
-			MainForm window = Window(store, icon, Ui.Schedule("Wake", DateTime.Now, "x"));
-			File.Delete(AlarmStore.GetAlarmsFile());
+			string text = "<citrus version=\"0.9.0.0\"><contexts /><occurrences /></citrus>";
+			File.WriteAllText(AlarmStore.GetAlarmsFile(), text);
+			Ui.Answer(form => form.Close());
+			store.Load();
+			MainForm window = Window(store, icon);
 			Click(window, "tsmiQuit");
-			Assert.Contains("<Name>Wake</Name>", File.ReadAllText(AlarmStore.GetAlarmsFile()));
+			Assert.Equal(text, File.ReadAllText(AlarmStore.GetAlarmsFile()));
 			Assert.False(icon.Visible);
 		});
 	}
