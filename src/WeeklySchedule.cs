@@ -247,9 +247,9 @@ public sealed class WeeklySchedule : IXmlSerializable
                         break;
 
                     case "LastPause":
-                        // Read back as UTC, matching WriteXml, so the value returned is of UTC
-                        // kind.
-                        _lastPaused = DateTime.FromFileTimeUtc(Int64.Parse(reader.ReadString()));
+                        // WriteXml stores it in UTC; it is read back as local time, which the
+                        // schedule compares with DateTime.Now.
+                        _lastPaused = DateTime.FromFileTime(Int64.Parse(reader.ReadString()));
                         break;
                 }
             }

@@ -39,6 +39,34 @@ public class AlarmStoreTests
 		});
 	}
 
+	[Fact]
+	public void LastFiredTimeLoadsBackTheSameOutsideUtc()
+	{
+		Ui.Run(() =>
+		{
+			string zone = Environment.GetEnvironmentVariable("TZ");
+			Environment.SetEnvironmentVariable("TZ", "Asia/Tokyo");
+			TimeZoneInfo.ClearCachedData();
+			try
+			{
+				WeeklySchedule schedule = Ui.Schedule("Wake", DateTime.Now, "x", DayOfWeek.Monday);
+				DateTime lastFired = DateTime.Now.AddDays(1);
+				schedule.SetLastFired(lastFired);
+				Ui.NewStore().AddAlarm(schedule);
+				string saved = File.ReadAllText(AlarmStore.GetAlarmsFile());
+				AlarmStore second = Ui.NewStore();
+				File.WriteAllText(AlarmStore.GetAlarmsFile(), saved);
+				second.Load();
+				Assert.Equal(lastFired, second.GetSortedAlarms()[0].GetSchedule().GetLastFired());
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("TZ", zone);
+				TimeZoneInfo.ClearCachedData();
+			}
+		});
+	}
+
 	[Theory]
 	[InlineData("citrus", "0.9.0.0")]
 	[InlineData("alarms", "current")]
