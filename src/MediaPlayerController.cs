@@ -246,7 +246,10 @@ internal sealed partial class MediaPlayerController
 			CheckVolume();
 			((IWMPPlayer4)mediaPlayer).controls.play();
 		}
-		fadeTimer.Enabled = false;
+		else
+		{
+			fadeTimer.Enabled = false;
+		}
 	}
 
 	/// <summary>
@@ -265,6 +268,8 @@ internal sealed partial class MediaPlayerController
 
 	private void Timer_Tick(object sender, EventArgs e)
 	{
+		// A copy, since Stop on the UI thread may clear alarm while this tick runs.
+		Alarm alarm = this.alarm;
 		if (alarm == null)
 		{
 			return;
@@ -469,9 +474,12 @@ internal sealed partial class MediaPlayerController
 		{
 			if (proc != null)
 			{
-				// CloseMainWindow only asks the window to close. Close and Dispose release the
-				// process handle whether or not it exits.
-				proc.CloseMainWindow();
+				// CloseMainWindow only asks the window to close, and throws once the program has
+				// exited. Close and Dispose release the process handle whether or not it exits.
+				if (!proc.HasExited)
+				{
+					proc.CloseMainWindow();
+				}
 				proc.Close();
 				proc.Dispose();
 				proc = null;

@@ -46,6 +46,10 @@ public class RingTests
 			Assert.False(Popup().Visible);
 			Assert.True(Ui.PumpUntil(() => alarm.GetState() == AlarmState.Stopped, 8));
 			Assert.True(Popup().Visible);
+			alarm.Snooze();
+			int paused = Ui.Errors.ToString().Length;
+			alarm.Snooze();
+			Assert.True(Ui.PumpUntil(() => Ui.Errors.ToString().Substring(paused).Contains("volume 1"), 2));
 			alarm.Deactivate();
 		});
 	}
