@@ -341,6 +341,7 @@
 			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = ResourceStrings.GetString(-2059048230);
 			base.Load += new System.EventHandler(this.FormLoad);
+			base.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormClosedReload);
 			this.headerPanel.ResumeLayout(false);
 			this.headerPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)this.deactivationUpDown).EndInit();
@@ -384,6 +385,15 @@
 		{
 			CitrusAlarmClock.Properties.Settings.Default.Reload();
 			this.Close();
+		}
+		
+		/// <summary>
+		/// The bindings change the settings as the user edits, so however the dialog closes the saved
+		/// settings are read back: after OK they are the ones just saved, otherwise the edits are dropped.
+		/// </summary>
+		private void FormClosedReload(object sender, System.Windows.Forms.FormClosedEventArgs e)
+		{
+			CitrusAlarmClock.Properties.Settings.Default.Reload();
 		}
 		
 		private void MinimumSystemVolumeScroll(object sender, System.EventArgs e)
