@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Media;
 using System.Runtime.CompilerServices;
 using System.Timers;
-using CitrusAlarmClock;
 using CitrusAlarmClock.Properties;
 using WMPLib;
 
@@ -25,9 +24,9 @@ internal sealed partial class MediaPlayerController
 
 	private System.Timers.Timer fadeTimer;
 
-	private TimeSpan interval;
+	private TimeSpan fadeElapsed;
 
-	private bool faded;
+	private bool failed;
 
 	private int volume;
 
@@ -35,7 +34,7 @@ internal sealed partial class MediaPlayerController
 
 	private PlayerState lastPlayState;
 
-	private bool stopIncorrectly;
+	private bool invalidState;
 
 	private Process proc;
 
@@ -46,7 +45,7 @@ internal sealed partial class MediaPlayerController
 	public MediaPlayerController()
 	{
 		alarm = null;
-		stopIncorrectly = false;
+		invalidState = false;
 		// The same delegate instance is used by Attach and Detach, so removing the handler matches
 		// the one that was added.
 		stateChangedHandler = HandleAlarm;
@@ -56,20 +55,20 @@ internal sealed partial class MediaPlayerController
 		fadeTimer.Enabled = false;
 		fadeTimer.Elapsed += Timer_Tick;
 		volume = 1;
-		interval = default(TimeSpan);
-		faded = false;
+		fadeElapsed = default(TimeSpan);
+		failed = false;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	public void AddErrorListener(ErrorRaisedHandler value)
 	{
-		Error = (ErrorRaisedHandler)Delegate.Combine(Error, value);
+		Error += value;
 	}
 
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	public void RemoveErrorListener(ErrorRaisedHandler value)
 	{
-		Error = (ErrorRaisedHandler)Delegate.Remove(Error, value);
+		Error -= value;
 	}
 
 	public void Attach(Alarm alarm)
@@ -126,7 +125,7 @@ internal sealed partial class MediaPlayerController
 		}
 		catch (Exception ex)
 		{
-			ThrowError(ex.Message);
+			RaiseError(ex.Message);
 		}
 	}
 
@@ -138,7 +137,7 @@ internal sealed partial class MediaPlayerController
 		}
 		catch (Exception ex)
 		{
-			ThrowError(ex.Message);
+			RaiseError(ex.Message);
 			return false;
 		}
 	}
@@ -165,13 +164,13 @@ internal sealed partial class MediaPlayerController
 			}
 			catch
 			{
-				ThrowError(Resources3.LocalizedText019());
+				RaiseError(Resources3.LocalizedText019());
 			}
 		}
 		CheckVolume();
 		// The same alarm resumes the existing player. A different alarm stops the current one,
 		// takes its place and recurses once, and that second call takes this branch.
-		if ((object)alarm == (object)sender)
+		if (alarm == sender)
 		{
 			try
 			{
@@ -179,20 +178,20 @@ internal sealed partial class MediaPlayerController
 				{
 					throw new InvalidOperationException("Tried to play alarm media, when it is already playing.");
 				}
-				((IWMPPlayer4)mediaPlayer).controls.play();
+				mediaPlayer.controls.play();
 			}
 			catch (Exception ex)
 			{
-				ThrowError(ex.Message);
+				RaiseError(ex.Message);
 			}
 		}
 		else
 		{
 			Stop(alarm);
 			alarm = sender;
-			faded = false;
+			failed = false;
 			// A new alarm starts its fade from the beginning.
-			interval = default(TimeSpan);
+			fadeElapsed = default(TimeSpan);
 			Play(alarm);
 		}
 		fadeTimer.Enabled = true;
@@ -203,28 +202,28 @@ internal sealed partial class MediaPlayerController
 	/// </summary>
 	private void Stop(Alarm sender)
 	{
-		if ((object)sender == (object)alarm)
+		if (sender == alarm)
 		{
 			fadeTimer.Enabled = false;
 			try
 			{
 				alarm = null;
-				if ((object)mediaPlayer != null)
+				if (mediaPlayer != null)
 				{
 					Stop();
 				}
 			}
 			catch (Exception ex)
 			{
-				ThrowError(ex.Message);
-				faded = false;
+				RaiseError(ex.Message);
+				failed = false;
 			}
 		}
 	}
 
 	private void Pause(Alarm sender)
 	{
-		if ((object)sender != (object)alarm || (object)mediaPlayer == null)
+		if (sender != alarm || mediaPlayer == null)
 		{
 			return;
 		}
@@ -234,17 +233,17 @@ internal sealed partial class MediaPlayerController
 			fadeTimer.Enabled = false;
 			// The volume is dropped to 0 and the fade clock is reset, so after a snooze the
 			// fade-in starts again from silence.
-			interval = new TimeSpan(0L);
-			((IWMPPlayer4)mediaPlayer).settings.volume = 0;
+			fadeElapsed = new TimeSpan(0L);
+			mediaPlayer.settings.volume = 0;
 			volume = 0;
-			((IWMPPlayer4)mediaPlayer).controls.pause();
-			faded = false;
+			mediaPlayer.controls.pause();
+			failed = false;
 		}
 		else if (playState == PlayerState.Paused)
 		{
 			fadeTimer.Enabled = true;
 			CheckVolume();
-			((IWMPPlayer4)mediaPlayer).controls.play();
+			mediaPlayer.controls.play();
 		}
 		else
 		{
@@ -253,17 +252,17 @@ internal sealed partial class MediaPlayerController
 	}
 
 	/// <summary>
-	/// Besides notifying listeners, this sets faded, which switches the tick from fading the volume
+	/// Besides notifying listeners, this sets failed, which switches the tick from fading the volume
 	/// to beeping while the alarm rings.
 	/// </summary>
-	private void ThrowError(string message)
+	private void RaiseError(string message)
 	{
 		if (Error != null)
 		{
 			PlayerErrorEventArgs e = new PlayerErrorEventArgs(message);
 			Error(this, e);
 		}
-		faded = true;
+		failed = true;
 	}
 
 	private void Timer_Tick(object sender, EventArgs e)
@@ -279,7 +278,7 @@ internal sealed partial class MediaPlayerController
 		fadeTimer.Enabled = false;
 		// The fade target is never below 20, whatever the setting.
 		int maxVolume = Math.Max(20, Settings.Default.MaximumVolume);
-		if (faded)
+		if (failed)
 		{
 			if (alarm.GetState() == AlarmState.Stopped)
 			{
@@ -290,19 +289,19 @@ internal sealed partial class MediaPlayerController
 		{
 			// Reports an error once the player has stayed in an unexpected state for longer than
 			// MediaTimeout seconds.
-			if (stopIncorrectly && DateTime.Now.Subtract(lastVerified).TotalSeconds > (double)Settings.Default.MediaTimeout)
+			if (invalidState && DateTime.Now.Subtract(lastVerified).TotalSeconds > Settings.Default.MediaTimeout)
 			{
-				ThrowError(Resources3.LocalizedText018());
+				RaiseError(Resources3.LocalizedText018());
 			}
 			try
 			{
 				if (volume < maxVolume)
 				{
 					// Each tick adds the timer interval, here 500 ms.
-					interval = interval.Add(new TimeSpan(0, 0, 0, 0, (int)fadeTimer.Interval));
+					fadeElapsed = fadeElapsed.Add(new TimeSpan(0, 0, 0, 0, (int)fadeTimer.Interval));
 					// If MinutesToFadeIn is 0 or less, this is true at once and the volume jumps
 					// to the maximum, so the division below never divides by zero.
-					if (volume >= maxVolume || interval.TotalMinutes >= (double)Settings.Default.MinutesToFadeIn)
+					if (volume >= maxVolume || fadeElapsed.TotalMinutes >= (double)Settings.Default.MinutesToFadeIn)
 					{
 						volume = maxVolume;
 					}
@@ -311,17 +310,17 @@ internal sealed partial class MediaPlayerController
 						// Linear ramp from 1 to maxVolume. For example, with 2 minutes to fade and
 						// a maximum of 50, after 1 minute progress is 0.5 and the volume is
 						// (int)(0.5 × 49 + 1) = 25.
-						double progress = interval.TotalMinutes / (double)Settings.Default.MinutesToFadeIn;
-						int newVolume = (int)(progress * (double)(maxVolume - 1) + 1.0);
+						double progress = fadeElapsed.TotalMinutes / (double)Settings.Default.MinutesToFadeIn;
+						int newVolume = (int)(progress * (maxVolume - 1) + 1.0);
 						if (newVolume >= maxVolume)
 						{
 							newVolume = maxVolume;
 						}
 						volume = newVolume;
 					}
-					if ((object)mediaPlayer != null && ((IWMPPlayer4)mediaPlayer).settings.volume != volume)
+					if (mediaPlayer != null && mediaPlayer.settings.volume != volume)
 					{
-						((IWMPPlayer4)mediaPlayer).settings.volume = volume;
+						mediaPlayer.settings.volume = volume;
 					}
 				}
 			}
@@ -337,14 +336,14 @@ internal sealed partial class MediaPlayerController
 		mediaPlayer = new WindowsMediaPlayer();
 		mediaPlayer.PlayStateChange += MediaPlayer_PlayStateChange;
 		mediaPlayer.MediaError += MediaPlayer_MediaError;
-		((IWMPPlayer4)mediaPlayer).settings.volume = volume;
-		((IWMPPlayer4)mediaPlayer).settings.setMode("loop", true);
-		((IWMPPlayer4)mediaPlayer).URL = path;
+		mediaPlayer.settings.volume = volume;
+		mediaPlayer.settings.setMode("loop", true);
+		mediaPlayer.URL = path;
 	}
 
 	private void Stop()
 	{
-		((IWMPPlayer4)mediaPlayer).controls.stop();
+		mediaPlayer.controls.stop();
 		// Dropping the reference makes the next Play build a new player.
 		mediaPlayer = null;
 	}
@@ -368,7 +367,7 @@ internal sealed partial class MediaPlayerController
 		}
 		// Any player state other than stopped, paused or playing starts the MediaTimeout countdown
 		// from lastVerified.
-		stopIncorrectly = lastPlayState == PlayerState.Invalid;
+		invalidState = lastPlayState == PlayerState.Invalid;
 		lastVerified = DateTime.Now;
 	}
 
@@ -378,20 +377,20 @@ internal sealed partial class MediaPlayerController
 		IWMPErrorItem error = media.Error;
 		// With more than one playlist item, the failing item is removed and playback moves on.
 		// Only a single-item failure is reported.
-		if (((IWMPPlayer4)mediaPlayer).currentPlaylist.count > 1)
+		if (mediaPlayer.currentPlaylist.count > 1)
 		{
-			((IWMPPlayer4)mediaPlayer).currentPlaylist.removeItem(((IWMPPlayer4)mediaPlayer).currentMedia);
-			((IWMPPlayer4)mediaPlayer).controls.play();
+			mediaPlayer.currentPlaylist.removeItem(mediaPlayer.currentMedia);
+			mediaPlayer.controls.play();
 		}
 		else
 		{
-			ThrowError(error.errorDescription);
+			RaiseError(error.errorDescription);
 		}
 	}
 
 	private PlayerState GetPlayState()
 	{
-		if ((object)mediaPlayer != null)
+		if (mediaPlayer != null)
 		{
 			// Returns the state cached from the last PlayStateChange event, not a live query of
 			// the player.
@@ -430,17 +429,17 @@ internal sealed partial class MediaPlayerController
 				{
 					MixerVolume.SetMute(4, mute: false);
 				}
-				if ((double)MixerVolume.GetVolume(4) < (double)Settings.Default.MinimumSystemVolume / 100.0 * (double)MixerVolume.GetMaximumVolume())
+				if (MixerVolume.GetVolume(4) < Settings.Default.MinimumSystemVolume / 100.0 * MixerVolume.GetMaximumVolume())
 				{
-					MixerVolume.SetVolume(4, (int)((double)Settings.Default.MinimumSystemVolume / 100.0 * (double)MixerVolume.GetMaximumVolume()));
+					MixerVolume.SetVolume(4, (int)(Settings.Default.MinimumSystemVolume / 100.0 * MixerVolume.GetMaximumVolume()));
 				}
 				if (MixerVolume.GetMute(4104))
 				{
 					MixerVolume.SetMute(4104, mute: false);
 				}
-				if ((double)MixerVolume.GetVolume(4104) < (double)Settings.Default.MinimumSystemVolume / 100.0 * (double)MixerVolume.GetMaximumVolume())
+				if (MixerVolume.GetVolume(4104) < Settings.Default.MinimumSystemVolume / 100.0 * MixerVolume.GetMaximumVolume())
 				{
-					MixerVolume.SetVolume(4104, (int)((double)Settings.Default.MinimumSystemVolume / 100.0 * (double)MixerVolume.GetMaximumVolume()));
+					MixerVolume.SetVolume(4104, (int)(Settings.Default.MinimumSystemVolume / 100.0 * MixerVolume.GetMaximumVolume()));
 				}
 			}
 			catch (Exception)
@@ -460,7 +459,7 @@ internal sealed partial class MediaPlayerController
 		}
 		catch (Exception ex)
 		{
-			ThrowError(ex.Message);
+			RaiseError(ex.Message);
 			// If the file cannot be opened, the alarm switches to Internal and plays media
 			// instead.
 			alarm.SetActionType(AlarmActionType.Internal);
