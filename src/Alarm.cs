@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
-using System.Xml.Serialization;
-using CitrusAlarmClock;
 
 
 /// <summary>
@@ -15,15 +12,15 @@ public sealed class Alarm
 
 
     private string _name;
-    private AlarmState _period;
-    private DateTime _lastRuntime;
-    private DateTime _lastStoptime;
-    private PathHolder _action;
-    private bool _repeating;
-    private WeeklySchedule _alarmTemplate;
+    private AlarmState _state;
+    private DateTime _nextTrigger;
+    private DateTime _deactivatedAt;
+    private PathHolder _command;
+    private bool _enabled;
+    private WeeklySchedule _schedule;
     private AlarmActionType _alarmActionType;
     private long _uniqueId;
-    private StateChangedHandler _alarmFired;
+    private StateChangedHandler _stateChanged;
 
     public Alarm()
     {
@@ -31,12 +28,12 @@ public sealed class Alarm
         // same clock tick share it.
         _uniqueId = DateTime.Now.ToFileTime();
         _name = Resources3.LocalizedText119();
-        _lastRuntime = DateTime.Now;
-        _lastStoptime = DateTime.MinValue;
-        _period = AlarmState.Alert;
-        _repeating = false;
-        _action = null;
-        _alarmTemplate = null;
+        _nextTrigger = DateTime.Now;
+        _deactivatedAt = DateTime.MinValue;
+        _state = AlarmState.Alert;
+        _enabled = false;
+        _command = null;
+        _schedule = null;
         _timerHandler = new EventHandler(OnTimerTick);
         _alarmActionType = AlarmActionType.Internal;
     }
@@ -53,46 +50,46 @@ public sealed class Alarm
 
     public AlarmState GetState()
     {
-        return this._period;
+        return this._state;
     }
 
     public DateTime GetNextTrigger()
     {
-        return this._lastRuntime;
+        return this._nextTrigger;
     }
 
     public void SetNextTrigger(DateTime value)
     {
-        this._lastRuntime = value;
+        this._nextTrigger = value;
     }
 
     public DateTime GetDeactivatedAt()
     {
-        return _lastStoptime;
+        return _deactivatedAt;
     }
 
     public bool GetEnabled()
     {
-        return this._repeating;
+        return this._enabled;
     }
 
     public void SetEnabled(bool value)
     {
-        this._repeating = value;
+        this._enabled = value;
     }
 
     EventHandler _timerHandler;
 
 	[MethodImplAttribute(MethodImplOptions.Synchronized)]
-	public void subAlarmFiredHandler(StateChangedHandler e)
+	public void AddStateChangedHandler(StateChangedHandler e)
     {
-	    _alarmFired += e;
+	    _stateChanged += e;
     }
 
 	[MethodImplAttribute(MethodImplOptions.Synchronized)]
-	public void unsubAlarmFiredHandler(StateChangedHandler e)
+	public void RemoveStateChangedHandler(StateChangedHandler e)
     {
-	    _alarmFired -= e;
+	    _stateChanged -= e;
 	}
 
 	public void AttachTimer(Timer tmr)
@@ -107,12 +104,12 @@ public sealed class Alarm
 
     public PathHolder GetCommand()
     {
-        return this._action;
+        return this._command;
     }
 
     public void SetCommand(PathHolder value)
     {
-        this._action = value;
+        this._command = value;
     }
 
     public AlarmActionType GetActionType()
@@ -128,12 +125,12 @@ public sealed class Alarm
 
     public WeeklySchedule GetSchedule()
     {
-        return this._alarmTemplate;
+        return this._schedule;
     }
 
     public void SetSchedule(WeeklySchedule value)
     {
-        this._alarmTemplate = value;
+        this._schedule = value;
     }
 
 
@@ -146,13 +143,13 @@ public sealed class Alarm
     {
         // Any tick at or after the trigger moves a waiting or snoozed alarm to Stopped, so a late
         // first tick still fires it.
-        if (_period == AlarmState.Alert || _period == AlarmState.Deferral)
+        if (_state == AlarmState.Alert || _state == AlarmState.Deferral)
         {
-            if (_lastRuntime.CompareTo(DateTime.Now) <= 0)
+            if (_nextTrigger.CompareTo(DateTime.Now) <= 0)
                 SetState(AlarmState.Stopped);
         }
 
-        if (_period == AlarmState.Stopped)
+        if (_state == AlarmState.Stopped)
         {
             // Timeout counts from the trigger time, not from when ringing began. With a trigger at
             // 7:00 and MinutesToDeactivation of 5, a tick at 7:05 or later deactivates it.
@@ -184,13 +181,13 @@ public sealed class Alarm
         if (_alarmActionType == AlarmActionType.External)
             return;
 
-        _lastRuntime = DateTime.Now.AddMinutes(minutes);
+        _nextTrigger = DateTime.Now.AddMinutes(minutes);
         SetState(AlarmState.Deferral);
     }
 
     public void Deactivate()
     {
-        _lastStoptime = DateTime.Now;
+        _deactivatedAt = DateTime.Now;
         SetState(AlarmState.Inactive);
     }
 
@@ -206,9 +203,9 @@ public sealed class Alarm
     /// </summary>
     private void SetState(AlarmState value)
     {
-        this._period = value;
-        if (_alarmFired != null)
-            _alarmFired(this, new EventArgs());
+        this._state = value;
+        if (_stateChanged != null)
+            _stateChanged(this, new EventArgs());
     }
 
     public delegate void StateChangedHandler(Alarm alarm, EventArgs e);

@@ -19,12 +19,12 @@ public sealed partial class AlarmMonitor
 
 	public void Attach(Alarm alarm)
 	{
-		alarm.subAlarmFiredHandler(stateChangedHandler);
+		alarm.AddStateChangedHandler(stateChangedHandler);
 	}
 
 	public void Detach(Alarm alarm)
 	{
-		alarm.unsubAlarmFiredHandler(stateChangedHandler);
+		alarm.RemoveStateChangedHandler(stateChangedHandler);
 	}
 
 	/// <summary>
@@ -37,7 +37,7 @@ public sealed partial class AlarmMonitor
 		switch (sender.GetState())
 		{
 		case AlarmState.Stopped:
-			if ((object)sender != (object)alarm || alarmForm.IsDisposed)
+			if (sender != alarm || alarmForm.IsDisposed)
 			{
 				alarm = sender;
 				alarmForm = new AlarmPopupForm(sender);
@@ -46,13 +46,13 @@ public sealed partial class AlarmMonitor
 			alarmForm.Show();
 			break;
 		case AlarmState.Deferral:
-			if ((object)sender == (object)alarm && !alarmForm.IsDisposed)
+			if (sender == alarm && !alarmForm.IsDisposed)
 			{
 				alarmForm.Hide();
 			}
 			break;
 		case AlarmState.Inactive:
-			if ((object)sender == (object)alarm && Settings.Default.CloseDeactivatedAlarms)
+			if (sender == alarm && Settings.Default.CloseDeactivatedAlarms)
 			{
 				alarmForm.Close();
 			}

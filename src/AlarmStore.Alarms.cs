@@ -36,7 +36,7 @@ public sealed partial class AlarmStore
 	public void AddAlarm(WeeklySchedule schedule)
 	{
 		Track(schedule, true);
-		changedInternal(lcAlarms[schedule], EventArgs.Empty);
+		changedInternal(alarmsBySchedule[schedule], EventArgs.Empty);
 	}
 
 	public void RemoveAlarm(Alarm alarm)
@@ -81,7 +81,7 @@ public sealed partial class AlarmStore
 		{
 			return;
 		}
-		paused = true;
+		loading = true;
 		try
 		{
 			using (XmlReader reader = XmlReader.Create(GetAlarmsFile()))
@@ -97,7 +97,7 @@ public sealed partial class AlarmStore
 		}
 		finally
 		{
-			paused = false;
+			loading = false;
 		}
 		changedInternal(null, EventArgs.Empty);
 	}
@@ -115,18 +115,18 @@ public sealed partial class AlarmStore
 
 	private void ClearAlarms()
 	{
-		foreach (WeeklySchedule schedule in new List<WeeklySchedule>(lcAlarms.Keys))
+		foreach (WeeklySchedule schedule in new List<WeeklySchedule>(alarmsBySchedule.Keys))
 		{
 			Untrack(schedule);
 		}
-		tcAlarms.Clear();
+		occurrences.Clear();
 	}
 
 	private void Track(WeeklySchedule schedule, bool enabled)
 	{
 		Alarm alarm = schedule.GetNextAlarm();
-		lcAlarms[schedule] = alarm;
-		alarm.subAlarmFiredHandler(stateChangedHandler);
+		alarmsBySchedule[schedule] = alarm;
+		alarm.AddStateChangedHandler(stateChangedHandler);
 		player.Attach(alarm);
 		alarmMonitor.Attach(alarm);
 		alarm.SetEnabled(enabled);
@@ -138,25 +138,25 @@ public sealed partial class AlarmStore
 
 	private void Untrack(WeeklySchedule schedule)
 	{
-		Alarm alarm = lcAlarms[schedule];
+		Alarm alarm = alarmsBySchedule[schedule];
 		alarm.DetachTimer(updateTimer);
-		alarm.unsubAlarmFiredHandler(stateChangedHandler);
+		alarm.RemoveStateChangedHandler(stateChangedHandler);
 		player.Detach(alarm);
 		alarmMonitor.Detach(alarm);
-		lcAlarms.Remove(schedule);
+		alarmsBySchedule.Remove(schedule);
 	}
 
 	private void Renew(Alarm alarm)
 	{
-		bool enabled = lcAlarms[alarm.GetSchedule()].GetEnabled();
+		bool enabled = alarmsBySchedule[alarm.GetSchedule()].GetEnabled();
 		Untrack(alarm.GetSchedule());
 		Track(alarm.GetSchedule(), enabled);
 	}
 
 	private void SortAlarms(IComparer<AlarmSortKey> comparer)
 	{
-		Alarm[] alarms = new Alarm[lcAlarms.Count];
-		lcAlarms.Values.CopyTo(alarms, 0);
+		Alarm[] alarms = new Alarm[alarmsBySchedule.Count];
+		alarmsBySchedule.Values.CopyTo(alarms, 0);
 		AlarmSortKey[] keys = Array.ConvertAll(alarms, alarm => new AlarmSortKey(alarm.GetTitle(), alarm.GetNextTrigger()));
 		Array.Sort(keys, alarms, comparer);
 		sortedAlarms = alarms;
@@ -183,10 +183,10 @@ public sealed partial class AlarmStore
 	{
 		uiContext.Post(delegate
 		{
-			aboutNotificationIcon.BalloonTipTitle = Resources3.LocalizedText001();
-			aboutNotificationIcon.BalloonTipText = e.GetMessage();
-			aboutNotificationIcon.BalloonTipIcon = ToolTipIcon.Error;
-			aboutNotificationIcon.ShowBalloonTip(10000);
+			notifyIcon.BalloonTipTitle = Resources3.LocalizedText001();
+			notifyIcon.BalloonTipText = e.GetMessage();
+			notifyIcon.BalloonTipIcon = ToolTipIcon.Error;
+			notifyIcon.ShowBalloonTip(10000);
 		}, null);
 	}
 
@@ -196,13 +196,13 @@ public sealed partial class AlarmStore
 	/// </summary>
 	private void OnAlarmChanged(Alarm sender, EventArgs e)
 	{
-		if (paused)
+		if (loading)
 		{
 			return;
 		}
 		SortAlarms(null);
 		Alarm next = null;
-		foreach (Alarm alarm in lcAlarms.Values)
+		foreach (Alarm alarm in alarmsBySchedule.Values)
 		{
 			if (alarm.GetEnabled() && alarm.GetNextTrigger() < (next == null ? DateTime.MaxValue : next.GetNextTrigger()))
 			{
@@ -211,7 +211,7 @@ public sealed partial class AlarmStore
 		}
 		alarmPreview = next == null ? Resources3.LocalizedText001() : next.ToString();
 		// A NotifyIcon's text takes at most 63 characters.
-		aboutNotificationIcon.Text = alarmPreview.Length > 63 ? alarmPreview.Substring(0, 63) : alarmPreview;
+		notifyIcon.Text = alarmPreview.Length > 63 ? alarmPreview.Substring(0, 63) : alarmPreview;
 		waitableTimer.SetDueTime(next == null ? DateTime.MaxValue : next.GetNextTrigger());
 		Save();
 		if (changed != null)

@@ -22,11 +22,11 @@ public sealed partial class AlarmStore : IXmlSerializable
 
 	private MediaPlayerController player;
 
-	private Dictionary<WeeklySchedule, Alarm> lcAlarms;
+	private Dictionary<WeeklySchedule, Alarm> alarmsBySchedule;
 
 	private Alarm selectedAlarm;
 
-	private List<WeeklySchedule> tcAlarms;
+	private List<WeeklySchedule> occurrences;
 
 	private WaitableTimer waitableTimer;
 
@@ -34,11 +34,11 @@ public sealed partial class AlarmStore : IXmlSerializable
 
 	private Scheduler scheduler;
 
-	private NotifyIcon aboutNotificationIcon;
+	private NotifyIcon notifyIcon;
 
 	private string alarmPreview;
 
-	private bool paused;
+	private bool loading;
 
 	private Alarm.StateChangedHandler stateChangedHandler;
 
@@ -46,14 +46,14 @@ public sealed partial class AlarmStore : IXmlSerializable
 
 	public AlarmStore(NotifyIcon notifyIcon)
 	{
-		aboutNotificationIcon = notifyIcon;
-		lcAlarms = new Dictionary<WeeklySchedule, Alarm>();
-		tcAlarms = new List<WeeklySchedule>();
+		this.notifyIcon = notifyIcon;
+		alarmsBySchedule = new Dictionary<WeeklySchedule, Alarm>();
+		occurrences = new List<WeeklySchedule>();
 		updateTimer = new Timer();
 		// 1000 ms, so the timer ticks once a second.
 		updateTimer.Interval = 1000;
 		updateTimer.Start();
-		paused = false;
+		loading = false;
 		player = new MediaPlayerController();
 		player.AddErrorListener(Player_Error);
 		alarmMonitor = new AlarmMonitor();
@@ -75,7 +75,7 @@ public sealed partial class AlarmStore : IXmlSerializable
 		// the alarms read so far.
 		ClearAlarms();
 		// WeeklySchedule elements that come before any section header are treated as contexts.
-		bool flag = true;
+		bool inContexts = true;
 		while (reader.Read())
 		{
 			if (reader.NodeType == XmlNodeType.EndElement && reader.Name == "citrus")
@@ -89,24 +89,24 @@ public sealed partial class AlarmStore : IXmlSerializable
 			switch (reader.Name)
 			{
 			case "contexts":
-				flag = true;
+				inContexts = true;
 				break;
 			case "occurrences":
-				flag = false;
+				inContexts = false;
 				break;
 			case "WeeklySchedule":
 			{
 				WeeklySchedule schedule = new WeeklySchedule();
 				schedule.ReadXml(reader);
 				// Alarms under contexts go through AddAlarm, while alarms under occurrences only
-				// go into tcAlarms.
-				if (flag)
+				// go into occurrences.
+				if (inContexts)
 				{
 					AddAlarm(schedule);
 				}
 				else
 				{
-					tcAlarms.Add(schedule);
+					occurrences.Add(schedule);
 				}
 				break;
 			}
@@ -122,15 +122,15 @@ public sealed partial class AlarmStore : IXmlSerializable
 		// reloads in the same build.
 		writer.WriteAttributeString("version", VersionNumber.GetCurrentVersion());
 		writer.WriteStartElement("contexts");
-		foreach (WeeklySchedule key in lcAlarms.Keys)
+		foreach (WeeklySchedule schedule in alarmsBySchedule.Keys)
 		{
-			key.WriteXml(writer);
+			schedule.WriteXml(writer);
 		}
 		writer.WriteEndElement();
 		writer.WriteStartElement("occurrences");
-		foreach (WeeklySchedule tcAlarm in tcAlarms)
+		foreach (WeeklySchedule occurrence in occurrences)
 		{
-			tcAlarm.WriteXml(writer);
+			occurrence.WriteXml(writer);
 		}
 		writer.WriteEndElement();
 		writer.WriteEndElement();

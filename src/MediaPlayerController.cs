@@ -73,12 +73,12 @@ internal sealed partial class MediaPlayerController
 
 	public void Attach(Alarm alarm)
 	{
-		alarm.subAlarmFiredHandler(stateChangedHandler);
+		alarm.AddStateChangedHandler(stateChangedHandler);
 	}
 
 	public void Detach(Alarm alarm)
 	{
-		alarm.unsubAlarmFiredHandler(stateChangedHandler);
+		alarm.RemoveStateChangedHandler(stateChangedHandler);
 	}
 
 	/// <summary>
