@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Text;
-using System.Windows.Forms;
-using System.Security.Cryptography;
 using System.Xml;
 using System.Xml.Serialization;
-using CitrusAlarmClock;
 
 /// <summary>
 /// A repeating weekly rule: one time of day on a set of weekdays. It builds a fresh Alarm for the
@@ -17,21 +13,21 @@ public sealed class WeeklySchedule : IXmlSerializable
     private string _name;
     private TimeSpan _timeOfDay;
     private List<DayOfWeek> _daysOfWeek;
-    private PathHolder _actionTemplate;
-    private DateTime _lastPaused;
+    private PathHolder _command;
+    private DateTime _lastFired;
     private AlarmActionType _actionType;
 
-    private string[] ATTRS = { "Alarm", "Schedule"};
+    private string[] SchemaNames = { "Alarm", "Schedule"};
 
     public WeeklySchedule()
     {
         _name = Resources3.LocalizedText119();
         _timeOfDay = DateTime.Now.TimeOfDay;
-        _actionTemplate = new PathHolder(null);
+        _command = new PathHolder(null);
         _daysOfWeek = new List<DayOfWeek>();
         _daysOfWeek.Add(DayOfWeek.Monday);
         _actionType = AlarmActionType.Internal;
-        _lastPaused = DateTime.MinValue;
+        _lastFired = DateTime.MinValue;
     }
 
     public string GetLabel()
@@ -61,12 +57,12 @@ public sealed class WeeklySchedule : IXmlSerializable
 
     public PathHolder GetCommand()
     {
-        return _actionTemplate;
+        return _command;
     }
 
     public void SetCommand(PathHolder value)
     {
-        _actionTemplate = value;
+        _command = value;
     }
 
     public AlarmActionType GetActionType()
@@ -81,12 +77,12 @@ public sealed class WeeklySchedule : IXmlSerializable
 
     public DateTime GetLastFired()
     {
-        return _lastPaused;
+        return _lastFired;
     }
 
     public void SetLastFired(DateTime value)
     {
-        _lastPaused = value;
+        _lastFired = value;
     }
 
     public Alarm GetNextAlarm()
@@ -115,34 +111,34 @@ public sealed class WeeklySchedule : IXmlSerializable
     public Alarm ComputeNextAlarm(DateTime dt)
     {
         DateTime midnightOfGivenDay = dt.Subtract(dt.TimeOfDay);
-        DateTime timeOfAlarmExpiration = DateTime.MaxValue;
+        DateTime nextTrigger = DateTime.MaxValue;
 
         foreach (DayOfWeek day in _daysOfWeek)
         {
             // Offset ranges from -6 to 6. On a Wednesday, Monday gives -2, which moves back, and
             // the check below pushes it a week ahead.
             int offset = ((int)day - (int)dt.DayOfWeek);
-            DateTime xdt = midnightOfGivenDay.Add(GetTimeOfDay()).AddDays((double)offset);
+            DateTime candidate = midnightOfGivenDay.Add(GetTimeOfDay()).AddDays(offset);
             // A time exactly equal to dt counts as passed, so an alarm that has just fired is not
             // returned again.
-            if (xdt.CompareTo(dt) <= 0)
-                xdt = xdt.AddDays(7);
+            if (candidate.CompareTo(dt) <= 0)
+                candidate = candidate.AddDays(7);
 
-            if (timeOfAlarmExpiration == DateTime.MaxValue)
+            if (nextTrigger == DateTime.MaxValue)
             {
-                timeOfAlarmExpiration = xdt;
+                nextTrigger = candidate;
             }
             else
             {
-                if (xdt.CompareTo(timeOfAlarmExpiration) < 0)
+                if (candidate.CompareTo(nextTrigger) < 0)
                 {
-                    timeOfAlarmExpiration = xdt;
+                    nextTrigger = candidate;
                 }
             }
         }
 
         Alarm returnedAlarm = new Alarm();
-        returnedAlarm.SetNextTrigger(timeOfAlarmExpiration);
+        returnedAlarm.SetNextTrigger(nextTrigger);
         returnedAlarm.SetTitle(GetLabel());
         returnedAlarm.SetCommand(GetCommand());
         returnedAlarm.SetActionType(GetActionType());
@@ -168,20 +164,20 @@ public sealed class WeeklySchedule : IXmlSerializable
     {
         StringBuilder sb = new StringBuilder();
 
-        DateTime timer = DateTime.Today;
+        DateTime weekStart = DateTime.Today;
         // Steps back to Sunday, since DayOfWeek numbers Sunday as 0. Adding a day's value then
         // lands on that weekday in the same week.
-        timer = timer.AddDays(-1 * (int)timer.DayOfWeek);
-        timer = timer.Add(GetTimeOfDay());
+        weekStart = weekStart.AddDays(-1 * (int)weekStart.DayOfWeek);
+        weekStart = weekStart.Add(GetTimeOfDay());
 
         // Days are listed in stored order, not sorted.
         for (int i = 0; i < GetDays().Count; i++)
         {
-            sb.Append(timer.AddDays((int)GetDays()[i]).ToString("ddd", provider));
+            sb.Append(weekStart.AddDays((int)GetDays()[i]).ToString("ddd", provider));
             if (i != GetDays().Count - 1)
                 sb.Append(", ");
         }
-        sb.Append((" " + timer.ToString("HH:mm", provider)));
+        sb.Append((" " + weekStart.ToString("HH:mm", provider)));
 
         return sb.ToString();
     }
@@ -189,7 +185,7 @@ public sealed class WeeklySchedule : IXmlSerializable
     private bool isSchemaValid(string value)
     {
         bool result = false;
-        foreach (string v in ATTRS)
+        foreach (string v in SchemaNames)
         { 
             if (v.Equals(value))
             {
@@ -239,7 +235,7 @@ public sealed class WeeklySchedule : IXmlSerializable
                         break;
 
                     case "Action":
-                        _actionTemplate.Path(reader.ReadString());
+                        _command.Path(reader.ReadString());
                         break;
 
                     case "ActionType":
@@ -249,7 +245,7 @@ public sealed class WeeklySchedule : IXmlSerializable
                     case "LastPause":
                         // WriteXml stores it in UTC; it is read back as local time, which the
                         // schedule compares with DateTime.Now.
-                        _lastPaused = DateTime.FromFileTime(Int64.Parse(reader.ReadString()));
+                        _lastFired = DateTime.FromFileTime(Int64.Parse(reader.ReadString()));
                         break;
                 }
             }
@@ -280,7 +276,7 @@ public sealed class WeeklySchedule : IXmlSerializable
         // An unset last-fired time is left out, and reading then keeps the MinValue default.
         if (GetLastFired() != DateTime.MinValue)
         {
-            writer.WriteElementString("LastPause", _lastPaused.ToFileTimeUtc().ToString());
+            writer.WriteElementString("LastPause", _lastFired.ToFileTimeUtc().ToString());
         }
 
         writer.WriteEndElement();
