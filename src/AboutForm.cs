@@ -37,12 +37,12 @@ public sealed partial class AboutForm : Form
 
 	private void SetUpDynamicForm()
 	{
-		Text = Resources3.LocalizedText008();
+		Text = Resources3.MenuAbout();
 		pbBackground.Image = Resources2.GetBackgroundBitmap();
-		label1.Text = Resources3.LocalizedText001();
-		label5.Text = Resources3.LocalizedText027();
-		label6.Text = string.Format(Resources3.LocalizedText028(), VersionNumber.GetCurrentVersion());
-		btnOK.Text = Resources3.LocalizedText022();
+		label1.Text = Resources3.ProgramName();
+		label5.Text = Resources3.AboutDescription();
+		label6.Text = string.Format(Resources3.VersionFormat(), VersionNumber.GetCurrentVersion());
+		btnOK.Text = Resources3.OkButton();
 	}
 
 	protected override void Dispose(bool disposing)

@@ -156,15 +156,15 @@
 		
 		private void ApplyLocalizedText()
 		{
-			this.Text = Resources3.LocalizedText015();
-			this.nameLabel.Text = Resources3.LocalizedText016();
-			this.timeLabel.Text = Resources3.LocalizedText020();
-			this.daysLabel.Text = Resources3.LocalizedText023();
-			this.commandLabel.Text = Resources3.LocalizedText024();
-			this.browseButton.Text = Resources3.LocalizedText025();
-			this.externalCheckBox.Text = Resources3.LocalizedText026();
-			this.okButton.Text = Resources3.LocalizedText022();
-			this.cancelButton.Text = Resources3.LocalizedText021();
+			this.Text = Resources3.EditorTitle();
+			this.nameLabel.Text = Resources3.NameLabel();
+			this.timeLabel.Text = Resources3.TimeLabel();
+			this.daysLabel.Text = Resources3.DaysLabel();
+			this.commandLabel.Text = Resources3.CommandLabel();
+			this.browseButton.Text = Resources3.BrowseButton();
+			this.externalCheckBox.Text = Resources3.ExternalCheckBox();
+			this.okButton.Text = Resources3.OkButton();
+			this.cancelButton.Text = Resources3.CancelButton();
 		}
 		
 		private void OkButtonClick(object sender, System.EventArgs e)

@@ -99,7 +99,7 @@ public sealed partial class AlarmPopupForm : Form
 		headerDateFont = new Font(Font.FontFamily, 16f);
 		footerMessageFont = new Font(Font.FontFamily, 10f);
 		Text = alarm.GetTitle();
-		snoozeButton.Text = Resources3.LocalizedText011();
+		snoozeButton.Text = Resources3.SnoozeButton();
 		dot = CreateImage(12, 12, alarmFgBrush, true);
 		using (Brush brush = new LinearGradientBrush(new Rectangle(0, 0, 1, 256), alarmBg, ControlPaint.Dark(alarmBg), 90f))
 		{
@@ -190,7 +190,7 @@ public sealed partial class AlarmPopupForm : Form
 		{
 			graphics.DrawImage(dot, (width + lastTimeWidth) / 2, top + (lastTimeHeight - dot.Height) / 2);
 		}
-		string help = preview ? Resources3.LocalizedText014() : alarmState == AlarmState.Inactive ? Resources3.LocalizedText013() : Resources3.LocalizedText012();
+		string help = preview ? Resources3.PreviewHelp() : alarmState == AlarmState.Inactive ? Resources3.InactiveHelp() : Resources3.RingingHelp();
 		graphics.DrawString(help, footerMessageFont, alarmFgBrush, helpRect, stringFormatCenter);
 	}
 

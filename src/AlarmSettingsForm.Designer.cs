@@ -359,20 +359,20 @@
 		
 		private void ApplyLocalizedText()
 		{
-			this.Text = Resources3.LocalizedText084();
-			this.titleLabel.Text = Resources3.LocalizedText084();
-			this.descriptionLabel.Text = Resources3.LocalizedText081();
-			this.sleepMinutesLabel.Text = Resources3.LocalizedText083();
-			this.deactivationLabel.Text = Resources3.LocalizedText075();
-			this.fadeInLabel.Text = Resources3.LocalizedText079();
-			this.foregroundColorLabel.Text = Resources3.LocalizedText076();
-			this.backgroundColorLabel.Text = Resources3.LocalizedText074();
-			this.ensureVolumeCheckBox.Text = string.Format(Resources3.LocalizedText078(), (double)this.minimumSystemVolumeTrackBar.Value / 100.0);
-			this.maximumVolumeLabel.Text = string.Format(Resources3.LocalizedText082(), (double)System.Math.Max(20, this.maximumVolumeTrackBar.Value) / 100.0);
-			this.fullScreenCheckBox.Text = Resources3.LocalizedText080();
-			this.closeDeactivatedCheckBox.Text = Resources3.LocalizedText077();
-			this.okButton.Text = Resources3.LocalizedText022();
-			this.cancelButton.Text = Resources3.LocalizedText021();
+			this.Text = Resources3.SettingsTitle();
+			this.titleLabel.Text = Resources3.SettingsTitle();
+			this.descriptionLabel.Text = Resources3.SettingsDescription();
+			this.sleepMinutesLabel.Text = Resources3.SleepMinutesLabel();
+			this.deactivationLabel.Text = Resources3.DeactivationLabel();
+			this.fadeInLabel.Text = Resources3.FadeInLabel();
+			this.foregroundColorLabel.Text = Resources3.ForegroundColorLabel();
+			this.backgroundColorLabel.Text = Resources3.BackgroundColorLabel();
+			this.ensureVolumeCheckBox.Text = string.Format(Resources3.EnsureVolumeFormat(), (double)this.minimumSystemVolumeTrackBar.Value / 100.0);
+			this.maximumVolumeLabel.Text = string.Format(Resources3.MaximumVolumeFormat(), (double)System.Math.Max(20, this.maximumVolumeTrackBar.Value) / 100.0);
+			this.fullScreenCheckBox.Text = Resources3.FullScreenCheckBox();
+			this.closeDeactivatedCheckBox.Text = Resources3.CloseDeactivatedCheckBox();
+			this.okButton.Text = Resources3.OkButton();
+			this.cancelButton.Text = Resources3.CancelButton();
 		}
 		
 		private void OkButtonClick(object sender, System.EventArgs e)
@@ -398,7 +398,7 @@
 		
 		private void MinimumSystemVolumeScroll(object sender, System.EventArgs e)
 		{
-			this.ensureVolumeCheckBox.Text = string.Format(Resources3.LocalizedText078(), (double)this.minimumSystemVolumeTrackBar.Value / 100.0);
+			this.ensureVolumeCheckBox.Text = string.Format(Resources3.EnsureVolumeFormat(), (double)this.minimumSystemVolumeTrackBar.Value / 100.0);
 		}
 		
 		private void FormLoad(object sender, System.EventArgs e)
@@ -464,6 +464,6 @@
 		
 		private void MaximumVolumeScroll(object sender, System.EventArgs e)
 		{
-			this.maximumVolumeLabel.Text = string.Format(Resources3.LocalizedText082(), (double)System.Math.Max(20, this.maximumVolumeTrackBar.Value) / 100.0);
+			this.maximumVolumeLabel.Text = string.Format(Resources3.MaximumVolumeFormat(), (double)System.Math.Max(20, this.maximumVolumeTrackBar.Value) / 100.0);
 		}
 	}

@@ -118,17 +118,17 @@ public sealed partial class MainForm : Form
 	/// </summary>
 	private void SetUpDynamicForm()
 	{
-		Text = Resources3.LocalizedText001();
-		labelGreeting.Text = Resources3.LocalizedText010();
-		tsmiAdd.Text = linkLabelAdd.Text = Resources3.LocalizedText002();
-		tsmiEdit.Text = linkLabelEdit.Text = Resources3.LocalizedText003();
-		tsmiDelete.Text = linkLabelDelete.Text = Resources3.LocalizedText004();
-		tsmiEnabled.Text = linkLabelEnabled.Text = Resources3.LocalizedText005();
-		tsmiPreview.Text = linkLabelPreview.Text = Resources3.LocalizedText006();
-		tsmiMore.Text = linkLabelMore.Text = Resources3.LocalizedText007();
-		tsmiAbout.Text = linkLabelAbout.Text = Resources3.LocalizedText008();
-		tsmiQuit.Text = linkLabelQuit.Text = Resources3.LocalizedText009();
-		labelVersion.Text = string.Format(Resources3.LocalizedText028(), VersionNumber.GetCurrentVersion());
+		Text = Resources3.ProgramName();
+		labelGreeting.Text = Resources3.AlarmsHeading();
+		tsmiAdd.Text = linkLabelAdd.Text = Resources3.MenuAdd();
+		tsmiEdit.Text = linkLabelEdit.Text = Resources3.MenuEdit();
+		tsmiDelete.Text = linkLabelDelete.Text = Resources3.MenuDelete();
+		tsmiEnabled.Text = linkLabelEnabled.Text = Resources3.MenuEnabled();
+		tsmiPreview.Text = linkLabelPreview.Text = Resources3.MenuPreview();
+		tsmiMore.Text = linkLabelMore.Text = Resources3.MenuMore();
+		tsmiAbout.Text = linkLabelAbout.Text = Resources3.MenuAbout();
+		tsmiQuit.Text = linkLabelQuit.Text = Resources3.MenuQuit();
+		labelVersion.Text = string.Format(Resources3.VersionFormat(), VersionNumber.GetCurrentVersion());
 		notifyIcon.ContextMenuStrip = cmsAlarms;
 		notifyIcon.DoubleClick += NotifyIcon_DoubleClick;
 		Timer clock = new Timer(components);

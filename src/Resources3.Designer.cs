@@ -39,115 +39,115 @@ internal sealed class Resources3 {
         resourceCulture = value;
     }
     
-    internal static string LocalizedText001() {
+    internal static string ProgramName() {
         return GetResourceManager().GetString("LocalizedText001", resourceCulture);
     }
     
-    internal static string LocalizedText002() {
+    internal static string MenuAdd() {
         return GetResourceManager().GetString("LocalizedText002", resourceCulture);
     }
     
-    internal static string LocalizedText003() {
+    internal static string MenuEdit() {
         return GetResourceManager().GetString("LocalizedText003", resourceCulture);
     }
     
-    internal static string LocalizedText004() {
+    internal static string MenuDelete() {
         return GetResourceManager().GetString("LocalizedText004", resourceCulture);
     }
     
-    internal static string LocalizedText005() {
+    internal static string MenuEnabled() {
         return GetResourceManager().GetString("LocalizedText005", resourceCulture);
     }
     
-    internal static string LocalizedText006() {
+    internal static string MenuPreview() {
         return GetResourceManager().GetString("LocalizedText006", resourceCulture);
     }
     
-    internal static string LocalizedText007() {
+    internal static string MenuMore() {
         return GetResourceManager().GetString("LocalizedText007", resourceCulture);
     }
     
-    internal static string LocalizedText008() {
+    internal static string MenuAbout() {
         return GetResourceManager().GetString("LocalizedText008", resourceCulture);
     }
     
-    internal static string LocalizedText009() {
+    internal static string MenuQuit() {
         return GetResourceManager().GetString("LocalizedText009", resourceCulture);
     }
     
-    internal static string LocalizedText010() {
+    internal static string AlarmsHeading() {
         return GetResourceManager().GetString("LocalizedText010", resourceCulture);
     }
     
-    internal static string LocalizedText011() {
+    internal static string SnoozeButton() {
         return GetResourceManager().GetString("LocalizedText011", resourceCulture);
     }
     
-    internal static string LocalizedText012() {
+    internal static string RingingHelp() {
         return GetResourceManager().GetString("LocalizedText012", resourceCulture);
     }
     
-    internal static string LocalizedText013() {
+    internal static string InactiveHelp() {
         return GetResourceManager().GetString("LocalizedText013", resourceCulture);
     }
     
-    internal static string LocalizedText014() {
+    internal static string PreviewHelp() {
         return GetResourceManager().GetString("LocalizedText014", resourceCulture);
     }
     
-    internal static string LocalizedText015() {
+    internal static string EditorTitle() {
         return GetResourceManager().GetString("LocalizedText015", resourceCulture);
     }
     
-    internal static string LocalizedText016() {
+    internal static string NameLabel() {
         return GetResourceManager().GetString("LocalizedText016", resourceCulture);
     }
     
-    internal static string LocalizedText017() {
+    internal static string NoMediaFile() {
         return GetResourceManager().GetString("LocalizedText017", resourceCulture);
     }
     
-    internal static string LocalizedText018() {
+    internal static string MediaTimedOut() {
         return GetResourceManager().GetString("LocalizedText018", resourceCulture);
     }
     
-    internal static string LocalizedText019() {
+    internal static string MediaNotOpened() {
         return GetResourceManager().GetString("LocalizedText019", resourceCulture);
     }
     
-    internal static string LocalizedText020() {
+    internal static string TimeLabel() {
         return GetResourceManager().GetString("LocalizedText020", resourceCulture);
     }
     
-    internal static string LocalizedText021() {
+    internal static string CancelButton() {
         return GetResourceManager().GetString("LocalizedText021", resourceCulture);
     }
     
-    internal static string LocalizedText022() {
+    internal static string OkButton() {
         return GetResourceManager().GetString("LocalizedText022", resourceCulture);
     }
     
-    internal static string LocalizedText023() {
+    internal static string DaysLabel() {
         return GetResourceManager().GetString("LocalizedText023", resourceCulture);
     }
     
-    internal static string LocalizedText024() {
+    internal static string CommandLabel() {
         return GetResourceManager().GetString("LocalizedText024", resourceCulture);
     }
     
-    internal static string LocalizedText025() {
+    internal static string BrowseButton() {
         return GetResourceManager().GetString("LocalizedText025", resourceCulture);
     }
     
-    internal static string LocalizedText026() {
+    internal static string ExternalCheckBox() {
         return GetResourceManager().GetString("LocalizedText026", resourceCulture);
     }
     
-    internal static string LocalizedText027() {
+    internal static string AboutDescription() {
         return GetResourceManager().GetString("LocalizedText027", resourceCulture);
     }
     
-    internal static string LocalizedText028() {
+    internal static string VersionFormat() {
         return GetResourceManager().GetString("LocalizedText028", resourceCulture);
     }
     
@@ -331,47 +331,47 @@ internal sealed class Resources3 {
         return GetResourceManager().GetString("LocalizedText073", resourceCulture);
     }
     
-    internal static string LocalizedText074() {
+    internal static string BackgroundColorLabel() {
         return GetResourceManager().GetString("LocalizedText074", resourceCulture);
     }
     
-    internal static string LocalizedText075() {
+    internal static string DeactivationLabel() {
         return GetResourceManager().GetString("LocalizedText075", resourceCulture);
     }
     
-    internal static string LocalizedText076() {
+    internal static string ForegroundColorLabel() {
         return GetResourceManager().GetString("LocalizedText076", resourceCulture);
     }
     
-    internal static string LocalizedText077() {
+    internal static string CloseDeactivatedCheckBox() {
         return GetResourceManager().GetString("LocalizedText077", resourceCulture);
     }
     
-    internal static string LocalizedText078() {
+    internal static string EnsureVolumeFormat() {
         return GetResourceManager().GetString("LocalizedText078", resourceCulture);
     }
     
-    internal static string LocalizedText079() {
+    internal static string FadeInLabel() {
         return GetResourceManager().GetString("LocalizedText079", resourceCulture);
     }
     
-    internal static string LocalizedText080() {
+    internal static string FullScreenCheckBox() {
         return GetResourceManager().GetString("LocalizedText080", resourceCulture);
     }
     
-    internal static string LocalizedText081() {
+    internal static string SettingsDescription() {
         return GetResourceManager().GetString("LocalizedText081", resourceCulture);
     }
     
-    internal static string LocalizedText082() {
+    internal static string MaximumVolumeFormat() {
         return GetResourceManager().GetString("LocalizedText082", resourceCulture);
     }
     
-    internal static string LocalizedText083() {
+    internal static string SleepMinutesLabel() {
         return GetResourceManager().GetString("LocalizedText083", resourceCulture);
     }
     
-    internal static string LocalizedText084() {
+    internal static string SettingsTitle() {
         return GetResourceManager().GetString("LocalizedText084", resourceCulture);
     }
     
@@ -511,7 +511,7 @@ internal sealed class Resources3 {
         return GetResourceManager().GetString("LocalizedText118", resourceCulture);
     }
     
-    internal static string LocalizedText119() {
+    internal static string NewAlarmName() {
         return GetResourceManager().GetString("LocalizedText119", resourceCulture);
     }
 }
