@@ -32,17 +32,17 @@ public sealed partial class AboutForm : Form
 		InitializeComponent();
 		// Runs after InitializeComponent, so the designer controls it adjusts already exist.
 		SetUpDynamicForm();
-		base.Icon = Resources2.GetAppIcon();
+		base.Icon = Images.GetAppIcon();
 	}
 
 	private void SetUpDynamicForm()
 	{
-		Text = Resources3.MenuAbout();
-		pbBackground.Image = Resources2.GetBackgroundBitmap();
-		label1.Text = Resources3.ProgramName();
-		label5.Text = Resources3.AboutDescription();
-		label6.Text = string.Format(Resources3.VersionFormat(), VersionNumber.GetCurrentVersion());
-		btnOK.Text = Resources3.OkButton();
+		Text = Strings.MenuAbout();
+		pbBackground.Image = Images.GetBackgroundBitmap();
+		label1.Text = Strings.ProgramName();
+		label5.Text = Strings.AboutDescription();
+		label6.Text = string.Format(Strings.VersionFormat(), VersionNumber.GetCurrentVersion());
+		btnOK.Text = Strings.OkButton();
 	}
 
 	protected override void Dispose(bool disposing)

@@ -27,7 +27,7 @@ public sealed class Alarm
         // The creation time as a file time acts as the identifier, so two alarms built within the
         // same clock tick share it.
         _uniqueId = DateTime.Now.ToFileTime();
-        _name = Resources3.NewAlarmName();
+        _name = Strings.NewAlarmName();
         _nextTrigger = DateTime.Now;
         _deactivatedAt = DateTime.MinValue;
         _state = AlarmState.Alert;

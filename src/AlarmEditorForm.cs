@@ -37,7 +37,7 @@
 			this.schedule = schedule;
 			this.InitializeComponent();
 			this.ApplyLocalizedText();
-			this.Icon = Resources2.GetAppIcon();
+			this.Icon = Images.GetAppIcon();
 			this.nameTextBox.Text = schedule.GetLabel();
 			this.timePicker.Value = System.DateTime.Today.Add(schedule.GetTimeOfDay());
 			for (int i = 0; i < this.daysListBox.Items.Count; i++)
@@ -156,15 +156,15 @@
 		
 		private void ApplyLocalizedText()
 		{
-			this.Text = Resources3.EditorTitle();
-			this.nameLabel.Text = Resources3.NameLabel();
-			this.timeLabel.Text = Resources3.TimeLabel();
-			this.daysLabel.Text = Resources3.DaysLabel();
-			this.commandLabel.Text = Resources3.CommandLabel();
-			this.browseButton.Text = Resources3.BrowseButton();
-			this.externalCheckBox.Text = Resources3.ExternalCheckBox();
-			this.okButton.Text = Resources3.OkButton();
-			this.cancelButton.Text = Resources3.CancelButton();
+			this.Text = Strings.EditorTitle();
+			this.nameLabel.Text = Strings.NameLabel();
+			this.timeLabel.Text = Strings.TimeLabel();
+			this.daysLabel.Text = Strings.DaysLabel();
+			this.commandLabel.Text = Strings.CommandLabel();
+			this.browseButton.Text = Strings.BrowseButton();
+			this.externalCheckBox.Text = Strings.ExternalCheckBox();
+			this.okButton.Text = Strings.OkButton();
+			this.cancelButton.Text = Strings.CancelButton();
 		}
 		
 		private void OkButtonClick(object sender, System.EventArgs e)

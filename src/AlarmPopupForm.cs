@@ -72,7 +72,7 @@ public sealed partial class AlarmPopupForm : Form
 		// The colours and brushes are set before InitializeComponent, so they already exist when
 		// the designer code runs.
 		InitializeComponent();
-		base.Icon = Resources2.GetAppIcon();
+		base.Icon = Images.GetAppIcon();
 		// Runs after InitializeComponent and before the size settings, so the fonts and images
 		// exist before any layout uses them.
 		ResourcesChanged();
@@ -99,7 +99,7 @@ public sealed partial class AlarmPopupForm : Form
 		headerDateFont = new Font(Font.FontFamily, 16f);
 		footerMessageFont = new Font(Font.FontFamily, 10f);
 		Text = alarm.GetTitle();
-		snoozeButton.Text = Resources3.SnoozeButton();
+		snoozeButton.Text = Strings.SnoozeButton();
 		dot = CreateImage(12, 12, alarmFgBrush, true);
 		using (Brush brush = new LinearGradientBrush(new Rectangle(0, 0, 1, 256), alarmBg, ControlPaint.Dark(alarmBg), 90f))
 		{
@@ -190,7 +190,7 @@ public sealed partial class AlarmPopupForm : Form
 		{
 			graphics.DrawImage(dot, (width + lastTimeWidth) / 2, top + (lastTimeHeight - dot.Height) / 2);
 		}
-		string help = preview ? Resources3.PreviewHelp() : alarmState == AlarmState.Inactive ? Resources3.InactiveHelp() : Resources3.RingingHelp();
+		string help = preview ? Strings.PreviewHelp() : alarmState == AlarmState.Inactive ? Strings.InactiveHelp() : Strings.RingingHelp();
 		graphics.DrawString(help, footerMessageFont, alarmFgBrush, helpRect, stringFormatCenter);
 	}
 

@@ -55,7 +55,7 @@
 		{
 			this.InitializeComponent();
 			this.ApplyLocalizedText();
-			this.Icon = Resources2.GetAppIcon();
+			this.Icon = Images.GetAppIcon();
 		}
 		
 		protected override void Dispose(bool disposing)
@@ -359,20 +359,20 @@
 		
 		private void ApplyLocalizedText()
 		{
-			this.Text = Resources3.SettingsTitle();
-			this.titleLabel.Text = Resources3.SettingsTitle();
-			this.descriptionLabel.Text = Resources3.SettingsDescription();
-			this.sleepMinutesLabel.Text = Resources3.SleepMinutesLabel();
-			this.deactivationLabel.Text = Resources3.DeactivationLabel();
-			this.fadeInLabel.Text = Resources3.FadeInLabel();
-			this.foregroundColorLabel.Text = Resources3.ForegroundColorLabel();
-			this.backgroundColorLabel.Text = Resources3.BackgroundColorLabel();
-			this.ensureVolumeCheckBox.Text = string.Format(Resources3.EnsureVolumeFormat(), (double)this.minimumSystemVolumeTrackBar.Value / 100.0);
-			this.maximumVolumeLabel.Text = string.Format(Resources3.MaximumVolumeFormat(), (double)System.Math.Max(20, this.maximumVolumeTrackBar.Value) / 100.0);
-			this.fullScreenCheckBox.Text = Resources3.FullScreenCheckBox();
-			this.closeDeactivatedCheckBox.Text = Resources3.CloseDeactivatedCheckBox();
-			this.okButton.Text = Resources3.OkButton();
-			this.cancelButton.Text = Resources3.CancelButton();
+			this.Text = Strings.SettingsTitle();
+			this.titleLabel.Text = Strings.SettingsTitle();
+			this.descriptionLabel.Text = Strings.SettingsDescription();
+			this.sleepMinutesLabel.Text = Strings.SleepMinutesLabel();
+			this.deactivationLabel.Text = Strings.DeactivationLabel();
+			this.fadeInLabel.Text = Strings.FadeInLabel();
+			this.foregroundColorLabel.Text = Strings.ForegroundColorLabel();
+			this.backgroundColorLabel.Text = Strings.BackgroundColorLabel();
+			this.ensureVolumeCheckBox.Text = string.Format(Strings.EnsureVolumeFormat(), (double)this.minimumSystemVolumeTrackBar.Value / 100.0);
+			this.maximumVolumeLabel.Text = string.Format(Strings.MaximumVolumeFormat(), (double)System.Math.Max(20, this.maximumVolumeTrackBar.Value) / 100.0);
+			this.fullScreenCheckBox.Text = Strings.FullScreenCheckBox();
+			this.closeDeactivatedCheckBox.Text = Strings.CloseDeactivatedCheckBox();
+			this.okButton.Text = Strings.OkButton();
+			this.cancelButton.Text = Strings.CancelButton();
 		}
 		
 		private void OkButtonClick(object sender, System.EventArgs e)
@@ -398,7 +398,7 @@
 		
 		private void MinimumSystemVolumeScroll(object sender, System.EventArgs e)
 		{
-			this.ensureVolumeCheckBox.Text = string.Format(Resources3.EnsureVolumeFormat(), (double)this.minimumSystemVolumeTrackBar.Value / 100.0);
+			this.ensureVolumeCheckBox.Text = string.Format(Strings.EnsureVolumeFormat(), (double)this.minimumSystemVolumeTrackBar.Value / 100.0);
 		}
 		
 		private void FormLoad(object sender, System.EventArgs e)
@@ -464,6 +464,6 @@
 		
 		private void MaximumVolumeScroll(object sender, System.EventArgs e)
 		{
-			this.maximumVolumeLabel.Text = string.Format(Resources3.MaximumVolumeFormat(), (double)System.Math.Max(20, this.maximumVolumeTrackBar.Value) / 100.0);
+			this.maximumVolumeLabel.Text = string.Format(Strings.MaximumVolumeFormat(), (double)System.Math.Max(20, this.maximumVolumeTrackBar.Value) / 100.0);
 		}
 	}

@@ -92,7 +92,7 @@ public sealed partial class AlarmStore
 		}
 		catch (XmlException ex)
 		{
-			MessageBox.Show(ex.Message, Resources3.ProgramName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox.Show(ex.Message, Strings.ProgramName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			return;
 		}
 		finally
@@ -183,7 +183,7 @@ public sealed partial class AlarmStore
 	{
 		uiContext.Post(delegate
 		{
-			notifyIcon.BalloonTipTitle = Resources3.ProgramName();
+			notifyIcon.BalloonTipTitle = Strings.ProgramName();
 			notifyIcon.BalloonTipText = e.GetMessage();
 			notifyIcon.BalloonTipIcon = ToolTipIcon.Error;
 			notifyIcon.ShowBalloonTip(10000);
@@ -209,7 +209,7 @@ public sealed partial class AlarmStore
 				next = alarm;
 			}
 		}
-		alarmPreview = next == null ? Resources3.ProgramName() : next.ToString();
+		alarmPreview = next == null ? Strings.ProgramName() : next.ToString();
 		// A NotifyIcon's text takes at most 63 characters.
 		notifyIcon.Text = alarmPreview.Length > 63 ? alarmPreview.Substring(0, 63) : alarmPreview;
 		waitableTimer.SetDueTime(next == null ? DateTime.MaxValue : next.GetNextTrigger());

@@ -108,7 +108,7 @@ public sealed partial class MainForm : Form
 		// Later changes then keep it current.
 		alarms.AddChangedEvent(Alarms_Changed);
 		Alarms_Changed();
-		base.Icon = Resources2.GetAppIcon();
+		base.Icon = Images.GetAppIcon();
 		SetUpDynamicForm();
 	}
 
@@ -118,17 +118,17 @@ public sealed partial class MainForm : Form
 	/// </summary>
 	private void SetUpDynamicForm()
 	{
-		Text = Resources3.ProgramName();
-		labelGreeting.Text = Resources3.AlarmsHeading();
-		tsmiAdd.Text = linkLabelAdd.Text = Resources3.MenuAdd();
-		tsmiEdit.Text = linkLabelEdit.Text = Resources3.MenuEdit();
-		tsmiDelete.Text = linkLabelDelete.Text = Resources3.MenuDelete();
-		tsmiEnabled.Text = linkLabelEnabled.Text = Resources3.MenuEnabled();
-		tsmiPreview.Text = linkLabelPreview.Text = Resources3.MenuPreview();
-		tsmiMore.Text = linkLabelMore.Text = Resources3.MenuMore();
-		tsmiAbout.Text = linkLabelAbout.Text = Resources3.MenuAbout();
-		tsmiQuit.Text = linkLabelQuit.Text = Resources3.MenuQuit();
-		labelVersion.Text = string.Format(Resources3.VersionFormat(), VersionNumber.GetCurrentVersion());
+		Text = Strings.ProgramName();
+		labelGreeting.Text = Strings.AlarmsHeading();
+		tsmiAdd.Text = linkLabelAdd.Text = Strings.MenuAdd();
+		tsmiEdit.Text = linkLabelEdit.Text = Strings.MenuEdit();
+		tsmiDelete.Text = linkLabelDelete.Text = Strings.MenuDelete();
+		tsmiEnabled.Text = linkLabelEnabled.Text = Strings.MenuEnabled();
+		tsmiPreview.Text = linkLabelPreview.Text = Strings.MenuPreview();
+		tsmiMore.Text = linkLabelMore.Text = Strings.MenuMore();
+		tsmiAbout.Text = linkLabelAbout.Text = Strings.MenuAbout();
+		tsmiQuit.Text = linkLabelQuit.Text = Strings.MenuQuit();
+		labelVersion.Text = string.Format(Strings.VersionFormat(), VersionNumber.GetCurrentVersion());
 		notifyIcon.ContextMenuStrip = cmsAlarms;
 		notifyIcon.DoubleClick += NotifyIcon_DoubleClick;
 		Timer clock = new Timer(components);

@@ -155,7 +155,7 @@ internal sealed partial class MediaPlayerController
 				string path = sender.GetCommand().Path();
 				if (path == null)
 				{
-					throw new InvalidOperationException(Resources3.NoMediaFile());
+					throw new InvalidOperationException(Strings.NoMediaFile());
 				}
 				volume = 1;
 				// If this fails, the error is reported but execution continues, with mediaPlayer
@@ -164,7 +164,7 @@ internal sealed partial class MediaPlayerController
 			}
 			catch
 			{
-				RaiseError(Resources3.MediaNotOpened());
+				RaiseError(Strings.MediaNotOpened());
 			}
 		}
 		CheckVolume();
@@ -291,7 +291,7 @@ internal sealed partial class MediaPlayerController
 			// MediaTimeout seconds.
 			if (invalidState && DateTime.Now.Subtract(lastVerified).TotalSeconds > Settings.Default.MediaTimeout)
 			{
-				RaiseError(Resources3.MediaTimedOut());
+				RaiseError(Strings.MediaTimedOut());
 			}
 			try
 			{

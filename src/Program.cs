@@ -16,7 +16,7 @@ internal static class Program
 			}
 		};
 		NotifyIcon notifyIcon = new NotifyIcon();
-		notifyIcon.Icon = Resources2.GetTrayIcon();
+		notifyIcon.Icon = Images.GetTrayIcon();
 		notifyIcon.Visible = true;
 		AlarmStore alarms = new AlarmStore(notifyIcon);
 		alarms.Load();

@@ -21,7 +21,7 @@ public sealed class WeeklySchedule : IXmlSerializable
 
     public WeeklySchedule()
     {
-        _name = Resources3.NewAlarmName();
+        _name = Strings.NewAlarmName();
         _timeOfDay = DateTime.Now.TimeOfDay;
         _command = new PathHolder(null);
         _daysOfWeek = new List<DayOfWeek>();

@@ -6,13 +6,13 @@ using System.Resources;
 
 [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
 [DebuggerNonUserCode]
-internal sealed class Resources2
+internal sealed class Images
 {
 	private static ResourceManager resourceMan;
 
 	private static CultureInfo resourceCulture;
 
-	internal Resources2()
+	internal Images()
 	{
 	}
 
@@ -20,7 +20,7 @@ internal sealed class Resources2
 	{
 		if (object.ReferenceEquals(resourceMan, null))
 		{
-			ResourceManager resourceManager = new ResourceManager("CitrusAlarmClock.Resources", typeof(Resources2).Assembly);
+			ResourceManager resourceManager = new ResourceManager("CitrusAlarmClock.Resources", typeof(Images).Assembly);
 			resourceMan = resourceManager;
 		}
 		return resourceMan;

@@ -7,14 +7,14 @@
 // with the /str option, or rebuild your VS project.
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "2.0.0.0")]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-internal sealed class Resources3 {
+internal sealed class Strings {
     
     private static global::System.Resources.ResourceManager resourceMan;
     
     private static global::System.Globalization.CultureInfo resourceCulture;
     
     [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-    internal Resources3() {
+    internal Strings() {
     }
     
     /// <summary>
@@ -22,7 +22,7 @@ internal sealed class Resources3 {
     /// </summary>
     internal static global::System.Resources.ResourceManager GetResourceManager() {
         if (object.ReferenceEquals(resourceMan, null)) {
-            global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("CitrusAlarmClock.Properties.Resources", typeof(Resources3).Assembly);
+            global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("CitrusAlarmClock.Properties.Resources", typeof(Strings).Assembly);
             resourceMan = temp;
         }
         return resourceMan;
