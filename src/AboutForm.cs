@@ -9,7 +9,7 @@ public sealed partial class AboutForm : Form
 
 	private PictureBox pbBackground;
 
-	private Label label1;
+	private Label titleLabel;
 
 	private Panel panel1;
 
@@ -19,9 +19,9 @@ public sealed partial class AboutForm : Form
 
 	private Label label7;
 
-	private Label label6;
+	private Label versionLabel;
 
-	private Label label5;
+	private Label descriptionLabel;
 
 	private LinkLabel linkLabel3;
 
@@ -39,9 +39,9 @@ public sealed partial class AboutForm : Form
 	{
 		Text = Strings.MenuAbout();
 		pbBackground.Image = Images.GetBackgroundBitmap();
-		label1.Text = Strings.ProgramName();
-		label5.Text = Strings.AboutDescription();
-		label6.Text = string.Format(Strings.VersionFormat(), VersionNumber.GetCurrentVersion());
+		titleLabel.Text = Strings.ProgramName();
+		descriptionLabel.Text = Strings.AboutDescription();
+		versionLabel.Text = string.Format(Strings.VersionFormat(), VersionNumber.GetCurrentVersion());
 		btnOK.Text = Strings.OkButton();
 	}
 

@@ -154,7 +154,7 @@ public class MainFormTests
 			string version = null;
 			Ui.Answer(about =>
 			{
-				version = Ui.Field<Label>(about, "label6").Text;
+				version = Ui.Field<Label>(about, "versionLabel").Text;
 				Ui.Field<Button>(about, "btnOK").PerformClick();
 			});
 			Click(window, "tsmiAbout");
